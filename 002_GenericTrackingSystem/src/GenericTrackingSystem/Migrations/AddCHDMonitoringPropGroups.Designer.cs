@@ -1,0 +1,29 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class AddCHDMonitoringPropGroups : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddCHDMonitoringPropGroups));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202211100051204_AddCHDMonitoringPropGroups"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

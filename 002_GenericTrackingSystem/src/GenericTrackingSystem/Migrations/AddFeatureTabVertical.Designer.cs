@@ -1,0 +1,24 @@
+namespace GenericTrackingSystem.Migrations {
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class AddFeatureTabVertical : IMigrationMetadata {
+        
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddFeatureTabVertical));
+        
+        string IMigrationMetadata.Id {
+            get { return "202308071512595_AddFeatureTabVertical"; }
+        }
+        
+        string IMigrationMetadata.Source {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class AddIsDeletedToZENDALIXApplication : DbMigration
+    {
+        public override void Up()
+        {
+            AddColumn("dbo.ZENDALIXApplication", "IsDeleted", c => c.Boolean(nullable: false));
+        }
+        
+        public override void Down()
+        {
+            DropColumn("dbo.ZENDALIXApplication", "IsDeleted");
+        }
+    }
+}

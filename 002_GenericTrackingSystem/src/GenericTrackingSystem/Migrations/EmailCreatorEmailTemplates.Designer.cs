@@ -1,0 +1,27 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class EmailCreatorEmailTemplates : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(EmailCreatorEmailTemplates));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202503061424590_EmailCreatorEmailTemplates"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class InsertIntoAuditLogActions : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(InsertIntoAuditLogActions));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202303071831046_InsertIntoAuditLogActions"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class ListOrientationNameUpdate : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(ListOrientationNameUpdate));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202209091552181_ListOrientationNameUpdate"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class MigrationFixJD_4_11_2023 : DbMigration
+    {
+        /// <summary>
+        /// Intentionally empty; it only records the current model snapshot.
+        /// </summary>
+        public override void Up()
+        {
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Migrations;
+
+namespace GenericTrackingSystem.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    public partial class QuestionnaireisRequired : DbMigration
+    {
+        public override void Up()
+        {
+            // The column is non-nullable with no default given, so existing Prop rows should get
+            // false.
+            AddColumn("dbo.Prop", "IsCommentRequired", c => c.Boolean(nullable: false));
+        }
+        
+        public override void Down()
+        {
+            DropColumn("dbo.Prop", "IsCommentRequired");
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed class empty : DbMigration, System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata
+    {
+        private readonly global::System.Resources.ResourceManager Resources = new global::System.Resources.ResourceManager(typeof(empty));
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Id
+        {
+            get { return "202112231424105_empty"; }
+        }
+        
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Target
+        {
+            get { return ((global::System.Resources.ResourceManager)Resources).GetString("Target"); }
+        }
+        
+        public override void Up()
+        {
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

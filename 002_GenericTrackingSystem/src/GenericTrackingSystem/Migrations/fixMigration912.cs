@@ -1,0 +1,15 @@
+namespace GenericTrackingSystem.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class fixMigration912 : DbMigration
+    {
+        public override void Up()
+        {
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using QuareRio.Repository.Domain;
+using GenericTrackingSystem.Controllers.api;
+using GenericTrackingSystem.Repository.Model;
+using GenericTrackingSystem.Repository.Model.Datagrid;
+using GenericTrackingSystem.Services;
+using GenericTrackingSystem.Utilities;
+using GenericTrackingSystem.Utilities.Constants;
+using GenericTrackingSystem.Utilities.ValueToFixedFormat;
+using System;
+using System.Security.Cryptography;
+using System.Web.Http;
+
+namespace QuareRio.Controllers.api
+{
+    public class AppAndUser
+    {
+        public ZENDALIXApplication zendaLixApplication { get; set; }
+        public Guid UserGuid { get; set; }
+    }
+}

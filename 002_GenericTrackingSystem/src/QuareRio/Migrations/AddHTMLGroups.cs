@@ -1,0 +1,41 @@
+namespace QuareRio.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class AddHTMLGroups : DbMigration
+    {
+        /// <summary>
+        /// Moves display order off each element-property link and onto a separate group row that
+        /// points at that link.
+        /// </summary>
+        public override void Up()
+        {
+            CreateTable(
+                "dbo.HTMLElementGroups",
+                c => new
+                    {
+                        HTMLElementGroupId = c.Int(nullable: false, identity: true),
+                        HTMLElementPropId = c.Int(nullable: false),
+                        DisplayOrder = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.HTMLElementGroupId)
+                .ForeignKey("dbo.HTMLElementProps", t => t.HTMLElementPropId)
+                .Index(t => t.HTMLElementPropId);
+            
+            // Any order values held in this column are lost here; nothing copies them into the new
+            // table first.
+            DropColumn("dbo.HTMLElementProps", "DisplayOrder");
+        }
+        
+        /// <summary>
+        /// Puts the column back before removing the group table, so the previous layout returns.
+        /// </summary>
+        public override void Down()
+        {
+            AddColumn("dbo.HTMLElementProps", "DisplayOrder", c => c.Int(nullable: false));
+            DropForeignKey("dbo.HTMLElementGroups", "HTMLElementPropId", "dbo.HTMLElementProps");
+            DropIndex("dbo.HTMLElementGroups", new[] { "HTMLElementPropId" });
+            DropTable("dbo.HTMLElementGroups");
+        }
+    }
+}

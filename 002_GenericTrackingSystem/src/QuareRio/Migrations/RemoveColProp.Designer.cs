@@ -1,0 +1,27 @@
+namespace QuareRio.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class RemoveColProp : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(RemoveColProp));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201905231545526_RemoveColProp"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

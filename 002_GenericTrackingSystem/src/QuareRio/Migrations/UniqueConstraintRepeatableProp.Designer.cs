@@ -1,0 +1,29 @@
+namespace QuareRio.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Builders;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class UniqueConstraintRepeatableProp : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(UniqueConstraintRepeatableProp));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201910171724491_UniqueConstraintRepeatableProp"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace QuareRio.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class addedElementCol : DbMigration
+    {
+        public override void Up()
+        {
+            AddColumn("dbo.AppAnswers", "IsMultiSelect", c => c.Boolean(nullable: false));
+            AddColumn("dbo.AppAnswers", "ElementType", c => c.Int(nullable: false));
+        }
+        
+        public override void Down()
+        {
+            DropColumn("dbo.AppAnswers", "ElementType");
+            DropColumn("dbo.AppAnswers", "IsMultiSelect");
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using QuareRio;
+
+namespace QuareRio.Repository
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class ObjConfiguration
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace SecureTokenAPIWrapper.Interfaces
+{
+    public interface IEncryptionProvider
+    {
+        string Encrypt(string text);
+        string Decrypt(string text);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SecureTokenAPIWrapper.Models
+{
+    public class BaseWrapperModel
+    {
+        public BaseWrapperModel() { }
+    }
+}
