@@ -1,4 +1,3 @@
-using GenericTrackingSystem.Repository.Interfaces;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
 using NLog;

@@ -1,11 +1,7 @@
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
-using GenericTrackingSystem.Models;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
-using GenericTrackingSystem.Services.BusinessLogic;
-using GenericTrackingSystem.Models.PersonModels;
-using GenericTrackingSystem.Services.Person;
 
 namespace GenericTrackingSystem.Controllers
 {

@@ -1,11 +1,9 @@
 using AutoMapper;
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Interface;
-using GenericTrackingSystem.Models.Admin;
 using GenericTrackingSystem.Repository.Model.MappingProfiles;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Services.BusinessLogic;
-using GenericTrackingSystem.Services.Person;
 using GenericTrackingSystem.Services.ProgramExport;
 using GenericTrackingSystem.Utilities;
 using StructureMap;

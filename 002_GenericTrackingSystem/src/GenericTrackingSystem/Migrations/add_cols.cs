@@ -4,7 +4,6 @@ namespace GenericTrackingSystem.Migrations
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class add_cols : DbMigration, IMigrationMetadata
     {
         public override void Up()

@@ -4,7 +4,6 @@ using GenericTrackingSystem.Repository.Model.Datagrid;
 using HandlebarsDotNet;
 using Microsoft.Ajax.Utilities;
 using MigraDoc;
-using MigraDoc.DocumentObjectModel.Fields;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data.Entity;

@@ -1,8 +1,6 @@
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using AutoMapper;
 using GenericTrackingSystem.Repository.Model;
-using GenericTrackingSystem.Utils;
 using Microsoft.ApplicationInsights;
 using NLog;
 using System.Collections.Generic;

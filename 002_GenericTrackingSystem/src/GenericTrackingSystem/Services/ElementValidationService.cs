@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Interface;
-using GenericTrackingSystem.Repository.Interface;
 using GenericTrackingSystem.Repository.Model;
 using System.Data;
 

@@ -1,4 +1,3 @@
-using QuareRio.Classes;
 using QuareRio.Controllers;
 using GenericTrackingSystem.Repository.Model;
 using QuareRio.Repository.Domain;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Azure.Storage.Blobs.Models;
 using Azure.Core.Serialization;
 using NLog.Fluent;
-using QuareRio.Classes;
 using NLog;
 using System.Collections.Generic;
 

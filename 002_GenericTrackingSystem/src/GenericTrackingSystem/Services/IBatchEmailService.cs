@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Web;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using NLog;
 using AutoMapper;
 using GenericTrackingSystem.Repository.Model;
-using GenericTrackingSystem.Utils;
 using System.ComponentModel.DataAnnotations;
 using QuareRio.Repository.Domain.Enums;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using NLog;
 using AutoMapper;

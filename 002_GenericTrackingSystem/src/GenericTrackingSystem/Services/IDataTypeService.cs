@@ -1,4 +1,3 @@
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using AutoMapper;
 using GenericTrackingSystem.Repository.Model;

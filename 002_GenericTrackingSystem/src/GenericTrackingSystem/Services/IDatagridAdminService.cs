@@ -1,4 +1,3 @@
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
 using GenericTrackingSystem.Repository.Model.Datagrid;

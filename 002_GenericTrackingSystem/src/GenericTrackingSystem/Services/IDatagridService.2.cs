@@ -1,5 +1,3 @@
-using QuareRio.Classes;
-using QuareRio.Models.Datagrid;
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Domain.Enums;
 using AutoMapper;

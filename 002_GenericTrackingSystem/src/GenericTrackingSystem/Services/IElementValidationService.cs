@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using AutoMapper;
 using GenericTrackingSystem.Repository.Model;

@@ -2,7 +2,6 @@ using System.Linq;
 using AutoMapper;
 using QuareRio.Repository.Domain;
 using NLog;
-using QuareRio.Classes;
 using GenericTrackingSystem.Repository.Model;
 
 namespace GenericTrackingSystem.Services

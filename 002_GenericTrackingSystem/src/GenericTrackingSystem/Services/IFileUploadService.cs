@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using AutoMapper;
 using NLog;
@@ -8,7 +7,6 @@ using Azure.Storage.Blobs;
 using GenericTrackingSystem.Repository.Model;
 using System.Web.UI.WebControls;
 using QuareRio.Repository.Domain.Enums;
-using GenericTrackingSystem.Utils;
 
 namespace GenericTrackingSystem.Services
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Domain.Enums;
 using AutoMapper;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuareRio.Classes;
 using QuareRio.Repository.Domain;
 using AutoMapper;
 using GenericTrackingSystem.Repository.Model;

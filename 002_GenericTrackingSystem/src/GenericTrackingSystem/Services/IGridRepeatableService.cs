@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GenericTrackingSystem.Repository.Model;
 using QuareRio.Repository.Domain;
-using QuareRio.Repository.Model.ViewModels;
 using GenericTrackingSystem.Repository.Model;
 
 namespace GenericTrackingSystem.Services

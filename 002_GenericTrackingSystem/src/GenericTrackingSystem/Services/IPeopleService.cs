@@ -2,9 +2,7 @@ using GenericTrackingSystem.Repository.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuareRio.Repository.Model.ViewModels;
 using System.Security.Policy;
-using GenericTrackingSystem.Repository.Model.Authentication;
 
 namespace GenericTrackingSystem.Services
 {

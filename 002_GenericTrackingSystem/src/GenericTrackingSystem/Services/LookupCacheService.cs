@@ -10,7 +10,6 @@ using NLog;
 using QuareRio.Repository.Domain;
 using GenericTrackingSystem.Repository.Model;
 using GenericTrackingSystem.Utilities;
-using QuareRio.Repository.ViewModel;
 using QuareRio.Repository.Model;
 
 namespace GenericTrackingSystem.Services

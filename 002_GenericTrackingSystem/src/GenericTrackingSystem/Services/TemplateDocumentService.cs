@@ -9,7 +9,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
-using QuareRio.Repository.Other;
 using System.Security.Cryptography;
 
 namespace GenericTrackingSystem.Services

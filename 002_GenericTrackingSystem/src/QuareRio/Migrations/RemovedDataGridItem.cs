@@ -2,7 +2,6 @@ namespace QuareRio.Migrations
 {
     using System.Data.Entity.Migrations;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class RemovedDataGridItem : DbMigration
     {
         public override void Up()

@@ -1,8 +1,5 @@
 using QuareRio.Repository.Model;
-using GenericTrackingSystem.Repository.Domain;
-using GenericTrackingSystem.Repository.Interface;
 using GenericTrackingSystem.Repository.Model;
-using GenericTrackingSystem.Resources;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
 using NLog;

@@ -1,7 +1,6 @@
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Interface;
 using GenericTrackingSystem.Repository.Model;
-using GenericTrackingSystem.Resources;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
 using System;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GenericTrackingSystem.Repository.Entity;
 
 namespace GenericTrackingSystem.Repository.Model
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using QuareRio.Repository.Model;
-using GenericTrackingSystem.Repository.Domain;
 
 namespace GenericTrackingSystem.Repository.Model
 {

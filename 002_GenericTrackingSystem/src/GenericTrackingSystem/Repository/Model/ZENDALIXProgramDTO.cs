@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GenericTrackingSystem.Repository.Entity;
 using QuareRio.Repository.Model;
 
 namespace GenericTrackingSystem.Repository.Model

@@ -4,8 +4,6 @@ using GenericTrackingSystem.Repository.Model;
 using GenericTrackingSystem.Repository.Model.Datagrid;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
-using GenericTrackingSystem.Utilities.Constants;
-using GenericTrackingSystem.Utilities.ValueToFixedFormat;
 using System;
 using System.Security.Cryptography;
 using System.Web.Http;

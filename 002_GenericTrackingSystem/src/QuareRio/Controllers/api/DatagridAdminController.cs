@@ -5,7 +5,6 @@ using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
 using System;
 using System.Web.Http;
-using GenericTrackingSystem.Utilities.ValueToFixedFormat;
 
 namespace QuareRio.Controllers.api
 {

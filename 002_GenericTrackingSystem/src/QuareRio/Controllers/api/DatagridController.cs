@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Web.Http;
-using GenericTrackingSystem.Utilities.ValueToFixedFormat;
 using System.Linq;
 
 namespace QuareRio.Controllers.api

@@ -3,7 +3,6 @@ using GenericTrackingSystem.Controllers.api;
 using GenericTrackingSystem.Repository.Model;
 using GenericTrackingSystem.Services;
 using GenericTrackingSystem.Utilities;
-using GenericTrackingSystem.Utilities.ValueToFixedFormat;
 using System.Linq;
 using System.Web.Http;
 

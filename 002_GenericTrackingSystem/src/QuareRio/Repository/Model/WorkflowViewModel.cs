@@ -1,5 +1,4 @@
 using QuareRio.Repository.Model;
-using GenericTrackingSystem.ViewModels;
 
 namespace QuareRio.Repository.Model
 {
