@@ -1,6 +1,7 @@
 // Stand-in servers for the outside services the site calls (a plain stand-in, not the real services).
 // One process, one loopback HttpListener per service given on the command line:
 //   mono StandIns.exe --securetoken 127.0.0.1:9101 [--securetoken-user U --securetoken-password P]
+//                     --keystone 127.0.0.1:9102 [--keystone-users path/to/keystone-users.json]
 // Each service answers only the routes the project's clients send.
 using System;
 using System.Collections.Generic;
@@ -35,9 +36,17 @@ namespace StandIns
                 listeners.Add(Listen(tokenAddress, new SecureTokenStandIn(user, password)));
             }
 
+            if (options.TryGetValue("keystone", out var keystoneAddress))
+            {
+                if (!options.TryGetValue("keystone-users", out var usersFile))
+                    usersFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keystone-users.json");
+                listeners.Add(Listen(keystoneAddress, new KeystoneStandIn(usersFile)));
+            }
+
             if (listeners.Count == 0)
             {
-                Console.Error.WriteLine("usage: StandIns.exe --securetoken host:port [--securetoken-user U --securetoken-password P]");
+                Console.Error.WriteLine("usage: StandIns.exe [--securetoken host:port [--securetoken-user U --securetoken-password P]]"
+                    + " [--keystone host:port [--keystone-users path]]");
                 return 2;
             }
 

@@ -17,9 +17,11 @@ namespace GenericTrackingSystem.Tests
         public StandInsFixture()
         {
             SecureTokenPort = FreePort();
+            KeystonePort = FreePort();
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandIns.exe");
             _process = Process.Start(new ProcessStartInfo("mono",
-                $"\"{exe}\" --securetoken 127.0.0.1:{SecureTokenPort} --securetoken-user {SecureTokenUser} --securetoken-password {SecureTokenPassword}")
+                $"\"{exe}\" --securetoken 127.0.0.1:{SecureTokenPort} --securetoken-user {SecureTokenUser} --securetoken-password {SecureTokenPassword}"
+                + $" --keystone 127.0.0.1:{KeystonePort}")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -32,6 +34,11 @@ namespace GenericTrackingSystem.Tests
         public int SecureTokenPort { get; }
 
         public string SecureTokenUrl => $"http://127.0.0.1:{SecureTokenPort}/";
+
+        public int KeystonePort { get; }
+
+        /// <summary>The Keystone login stand-in, signing in the users of its default keystone-users.json.</summary>
+        public string KeystoneUrl => $"http://127.0.0.1:{KeystonePort}/";
 
         public static int FreePort()
         {
