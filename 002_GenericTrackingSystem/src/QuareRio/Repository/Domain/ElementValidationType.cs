@@ -1,0 +1,19 @@
+using System;
+
+namespace QuareRio.Repository.Domain
+{
+    /// <summary>
+    /// A kind of element validation (required, range, pattern, ...).
+    /// </summary>
+    public class ElementValidationType
+    {
+        public int ElementValidationTypeId { get; set; }
+        public string ShortName { get; set; }
+        public string Description { get; set; }
+        public bool IsActive { get; set; }
+        public int CreatedById { get; set; }
+        public DateTime CreatedDateTime { get; set; }
+        public int LastUpdatedById { get; set; }
+        public DateTime LastUpdatedDateTime { get; set; }
+    }
+}
