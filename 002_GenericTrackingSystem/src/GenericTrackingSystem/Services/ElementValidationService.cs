@@ -60,7 +60,7 @@ namespace GenericTrackingSystem.Services
             var query =
                 unitOfWork
                 .GetRepository<ElementValidation>()
-                .GetAsQueryable(predicate: null,
+                .GetAsQueryable(filter: null,
                     orderBy,
                     limit)
                 .Select(e => new ElementValidationDTO

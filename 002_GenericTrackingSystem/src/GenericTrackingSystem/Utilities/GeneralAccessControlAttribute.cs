@@ -24,10 +24,21 @@ namespace GenericTrackingSystem.Utilities
 
         public GeneralAccessControlAttribute(string permissionToCheck = "", bool skipProgramId = false)
         {
-            if (permissionToCheck == null) permissionToCheck = "";
-            _roles = permissionToCheck.Split(',').ToHashSet(StringComparer.OrdinalIgnoreCase);
-            _roles.Remove("");
+            RoleLevel = permissionToCheck;
             _skipProgramId = skipProgramId;
+        }
+
+        /// <summary>
+        /// The comma-separated roles to check, as the constructor's first argument gives them.
+        /// </summary>
+        public string RoleLevel
+        {
+            get { return string.Join(",", _roles); }
+            set
+            {
+                _roles = (value ?? "").Split(',').ToHashSet(StringComparer.OrdinalIgnoreCase);
+                _roles.Remove("");
+            }
         }
         public override void OnAuthorization(HttpActionContext actionContext)
         {

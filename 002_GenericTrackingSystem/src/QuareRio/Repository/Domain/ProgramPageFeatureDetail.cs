@@ -9,7 +9,7 @@ namespace QuareRio.Repository.Domain
     {
         public int ProgramPageFeatureDetailId { get; set; }
         public int ProgramPageFeatureId { get; set; }
-        public int PropId { get; set; }
+        public int? PropId { get; set; }
         public string ShortName { get; set; }
         public string DisplayName { get; set; }
         public int DisplayOrder { get; set; }

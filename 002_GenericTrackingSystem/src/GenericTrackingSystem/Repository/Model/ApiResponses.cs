@@ -1,0 +1,28 @@
+namespace GenericTrackingSystem.Repository.Model
+{
+    /// <summary>
+    /// An API answer that carries the data asked for.
+    /// </summary>
+    public class ap<T>
+    {
+        public ap(T data)
+        {
+            Data = data;
+        }
+
+        public T Data { get; }
+    }
+
+    /// <summary>
+    /// An API answer that reports why the request could not be carried out.
+    /// </summary>
+    public class aq<T>
+    {
+        public aq(T message)
+        {
+            Message = message;
+        }
+
+        public T Message { get; }
+    }
+}
