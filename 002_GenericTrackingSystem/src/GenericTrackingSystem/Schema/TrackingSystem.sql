@@ -1,0 +1,1 @@
+-- Generated from the EF model of QuareRio.Repository.Domain.TrackingSystem; reference rows at the end.
