@@ -14,9 +14,11 @@ namespace StructureMap
         public static IContainer Container => _container;
 
         /// <summary>Replaces the global container with one built from the given configuration.</summary>
-        public static void Initialize(Action<ConfigurationExpression> configure)
+        public static void Initialize(Action<InitializationExpression> configure)
         {
-            _container = new Container(configure);
+            var expression = new InitializationExpression();
+            configure(expression);
+            _container = new Container(expression);
         }
 
         public static T GetInstance<T>() => _container.GetInstance<T>();
@@ -24,13 +26,39 @@ namespace StructureMap
         public static T TryGetInstance<T>() => _container.TryGetInstance<T>();
     }
 
-    public static class HttpContextScopedExtensions
+    /// <summary>The registry ObjectFactory.Initialize hands out; For&lt;T&gt;() takes the older API's form.</summary>
+    public class InitializationExpression : Registry
     {
-        /// <summary>One instance per HTTP request (per thread outside a request).</summary>
-        public static CreatePluginFamilyExpression<T> HttpContextScoped<T>(this CreatePluginFamilyExpression<T> expression)
+        public new PluginTypeExpression<T> For<T>() => new PluginTypeExpression<T>(base.For<T>());
+    }
+
+    /// <summary>How instances of one plugin type are built and scoped.</summary>
+    public class PluginTypeExpression<T>
+    {
+        private readonly CreatePluginFamilyExpression<T> _expression;
+
+        public PluginTypeExpression(CreatePluginFamilyExpression<T> expression)
         {
-            return expression.LifecycleIs<HttpContextLifecycle>();
+            _expression = expression;
         }
+
+        /// <summary>One instance per HTTP request (per thread outside a request).</summary>
+        public PluginTypeExpression<T> HttpContextScoped()
+        {
+            _expression.LifecycleIs<HttpContextLifecycle>();
+            return this;
+        }
+
+        public PluginTypeExpression<T> Singleton()
+        {
+            _expression.Singleton();
+            return this;
+        }
+
+        public void Use<TConcrete>() where TConcrete : T => _expression.Use<TConcrete>();
+
+        /// <summary>Builds the instance with the given function (a statement lambda is allowed).</summary>
+        public void Use(Func<T> builder) => _expression.Use(typeof(T).Name, builder);
     }
 
     public class HttpContextLifecycle : ILifecycle

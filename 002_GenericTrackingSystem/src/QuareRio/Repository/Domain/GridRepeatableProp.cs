@@ -12,6 +12,7 @@ namespace QuareRio.Repository.Domain
         public int GridRepeatableId { get; set; }
         public GridRepeatable GridRepeatable { get; set; }
         public int PropId { get; set; }
+        [ForeignKey("PropId")]
         public Prop Prop { get; set; }
         public int DisplayOrder { get; set; }
         public string ColumnHeaderName { get; set; }

@@ -36,6 +36,7 @@ namespace QuareRio.Repository.Domain
         public List<Score> Scores { get; set; }
         public List<TabContainerProperty> TabContainerProperties { get; set; }
         public List<TabProp> TabProps { get; set; }
+        public List<PropListValueLU> PropListValueLUs { get; set; }
         public int CreatedById { get; set; }
         public DateTime CreatedDateTime { get; set; }
         public int LastUpdatedById { get; set; }

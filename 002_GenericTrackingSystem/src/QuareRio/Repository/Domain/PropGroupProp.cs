@@ -14,7 +14,7 @@ namespace QuareRio.Repository.Domain
         /// This navigation is typed PropGroupProp, not PropGroup, so it cannot load the owning
         /// group.
         /// </summary>
-        public virtual PropGroupProp PropGroup { get; set; }
+        public virtual PropGroup PropGroup { get; set; }
         
         public int PropId { get; set; }
         public virtual Prop Prop { get; set; }
