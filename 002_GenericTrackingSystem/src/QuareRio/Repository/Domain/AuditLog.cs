@@ -15,10 +15,10 @@ namespace QuareRio.Repository.Domain
         public int PeopleId { get; set; }
         [ForeignKey("PeopleId")]
         public People Person { get; set; }
-        public int ZENDALIXApplicationId { get; set; }
+        public int? ZENDALIXApplicationId { get; set; }
         [ForeignKey("ZENDALIXApplicationId")]
         public ZENDALIXApplication Application { get; set; }
-        public int ZENDALIXProgramId { get; set; }
+        public int? ZENDALIXProgramId { get; set; }
         [ForeignKey("ZENDALIXProgramId")]
         public ZENDALIXProgram Program { get; set; }
         public DateTime TimeStamp { get; set; }
