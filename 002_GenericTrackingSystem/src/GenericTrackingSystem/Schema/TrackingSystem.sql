@@ -1702,9 +1702,9 @@ INSERT INTO [DataType] ([DataTypeId], [ShortName], [CreatedById], [CreatedDateTi
     (7, 'Boolean', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP), (8, 'Year', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (9, 'WorkflowEmail', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
 
--- Audit log actions (the migrations seed AuditEmail).
+-- Audit log actions: the migrations seed AuditEmail; PropService logs prop values under Add, Update and Delete.
 INSERT INTO [AuditLogActions] ([AuditLogActionId], [ShortName], [Description], [Active]) VALUES
-    (1, 'AuditEmail', 'Audit Email', 1);
+    (1, 'AuditEmail', 'Audit Email', 1), (2, 'Add', 'Value added', 1), (3, 'Update', 'Value changed', 1), (4, 'Delete', 'Value deleted', 1);
 
 -- Program access (the ids of Constants.cs AccessEnum; the migrations seed the first two).
 INSERT INTO [PersonProgramAccesses] ([PersonProgramAccessId], [ShortName], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
