@@ -19,5 +19,21 @@ namespace GenericTrackingSystem.Tests
 
             Assert.NotNull(mapper.ConfigurationProvider.FindTypeMapFor<QuareRio.Repository.Domain.People, Repository.Model.PeopleDTO>());
         }
+    
+        [Fact]
+        public void AccessRolesParseTheSameFromTheConstructorAndRoleLevel()
+        {
+            // No roles: null, empty and separator-only lists.
+            Assert.Equal("", new GeneralAccessControlAttribute(null).RoleLevel);
+            Assert.Equal("", new GeneralAccessControlAttribute().RoleLevel);
+            Assert.Equal("", new GeneralAccessControlAttribute { RoleLevel = ",," }.RoleLevel);
+
+            // Empty entries are dropped and names compare without case, as the role check does.
+            Assert.Equal("System Admin,Supervisor", new GeneralAccessControlAttribute("System Admin,,system admin,Supervisor").RoleLevel);
+
+            // RoleLevel replaces the roles the constructor gave.
+            var attribute = new GeneralAccessControlAttribute("Supervisor", true) { RoleLevel = "System Admin" };
+            Assert.Equal("System Admin", attribute.RoleLevel);
+        }
     }
 }
