@@ -19,11 +19,14 @@ namespace QuareRio
     public class WebApiApplication : System.Web.HttpApplication
     {
         /// <summary>
-        /// Start-up order: areas, Web API, MVC filters, routes, bundles, then logging, so the cache
-        /// warm-up below can already log its failures.
+        /// Start-up order: the database (created from the schema when new), the container, areas,
+        /// Web API, MVC filters, routes, bundles, then logging, so the cache warm-up below can
+        /// already log its failures.
         /// </summary>
         protected void Application_Start()
         {
+            QuareRio.Repository.Domain.TrackingSystemDatabase.EnsureCreated();
+            GenericTrackingSystem.App_Start.StructuremapMvc.Start();
             AreaRegistration.RegisterAllAreas();
             GlobalConfiguration.Configure(QuareRio.WebApiConfig.Register);
             FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);

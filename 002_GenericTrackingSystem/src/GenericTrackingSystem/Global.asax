@@ -1,0 +1,1 @@
+<%@ Application Inherits="QuareRio.WebApiApplication" Language="C#" %>
