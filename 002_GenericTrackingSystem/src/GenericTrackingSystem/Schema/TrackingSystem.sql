@@ -1717,3 +1717,10 @@ INSERT INTO [PersonProgramPrivileges] ([PersonProgramPrivilegeId], [ShortName], 
     (3, 'Editable With Delete', 1, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP), (4, 'System Admin', 0, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (5, 'Supervisor', 1, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP), (6, 'Grantee', 1, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (7, 'Editable While Locked', 1, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
+
+-- Person profiles: "System Admin" holds the privilege of the same name (PeopleService: a privilege not given per program
+-- belongs to the profile of its name); "Global" (Constants.cs PersonProfileEnum) is the profile of a signed-in person
+-- whose Keystone roles name no profile.
+INSERT INTO [PersonProfile] ([PersonProfileId], [ShortName], [Description], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
+    (1, 'System Admin', 'System administrators', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
+    (17, 'Global', 'Every signed-in person', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
