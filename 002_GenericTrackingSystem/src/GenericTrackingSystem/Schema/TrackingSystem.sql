@@ -469,7 +469,6 @@ CREATE TABLE [Navigations] (
     [Description] nvarchar COLLATE NOCASE,
     [Path] nvarchar COLLATE NOCASE,
     [IsActive] bit NOT NULL,
-    [IsDeletable] bit NOT NULL,
     [DisplayOrder] int NOT NULL,
     [ParentNavigationId] int,
     [IconCLassId] int,

@@ -21,6 +21,7 @@ namespace QuareRio.Controllers.api
         }
 
         // GET /api/Demo
+        [Route("api/Demo")]
         [GeneralAccessControl("", false)]
         public IHttpActionResult Get(int id)
         {

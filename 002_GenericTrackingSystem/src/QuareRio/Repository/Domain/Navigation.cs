@@ -14,7 +14,6 @@ namespace QuareRio.Repository.Domain
         public string Description { get; set; }
         public string Path { get; set; }
         public bool IsActive { get; set; }
-        public bool IsDeletable { get; set; }
         public int DisplayOrder { get; set; }
         public int? ParentNavigationId { get; set; }
         [ForeignKey("ParentNavigationId")]
@@ -22,8 +21,6 @@ namespace QuareRio.Repository.Domain
         public int? IconCLassId { get; set; }
         [ForeignKey("IconCLassId")]
         public IconClass IconClass { get; set; }
-        [NotMapped]
-        public int NavigationCount { get; set; }
         public List<ZENDALIXProgram> Programs { get; set; }
         public List<NavigationPrivileges> NavigationPrivileges { get; set; }
     }
