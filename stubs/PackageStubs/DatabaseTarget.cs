@@ -3,6 +3,8 @@
 // DatabaseParameterInfo, on a connection from the DbProviderFactory named by DBProvider.
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
+using NLog.LayoutRenderers;
 using NLog.Layouts;
 
 namespace NLog.Targets
@@ -55,12 +57,20 @@ namespace NLog.Targets
                     {
                         var parameter = command.CreateParameter();
                         parameter.ParameterName = parameterInfo.Name;
-                        parameter.Value = RenderLogEvent(parameterInfo.Layout, logEvent);
+                        parameter.Value = RenderValue(parameterInfo.Layout, logEvent);
                         command.Parameters.Add(parameter);
                     }
                     command.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>The rendered layout; a lone ${date} gives the event's time itself, so the column gets a date value.</summary>
+        private object RenderValue(Layout layout, LogEventInfo logEvent)
+        {
+            if (layout is SimpleLayout simple && simple.LayoutRenderers.Count() == 1 && simple.LayoutRenderers.First() is DateLayoutRenderer date)
+                return date.UniversalTime ? logEvent.TimeStamp.ToUniversalTime() : logEvent.TimeStamp;
+            return RenderLogEvent(layout, logEvent);
         }
     }
 }

@@ -69,6 +69,22 @@ namespace GenericTrackingSystem.Tests
                     Assert.Equal("GET", row.GetString(2));
                 }
             }
+
+            // When the database write fails, the event goes to the day's log file instead.
+            using (var connection = _site.Database())
+                new SQLiteCommand("ALTER TABLE Error RENAME TO ErrorAside", connection).ExecuteNonQuery();
+            try
+            {
+                using (var client = _site.Client())
+                    client.GetAsync("NoSuchPage/Fallback").Wait();
+                var logs = System.IO.Directory.GetFiles(System.IO.Path.Combine(_site.RunDirectory, "webroot", "Logs"));
+                Assert.Contains(logs, log => System.IO.File.ReadAllText(log).Contains("Unhandled application error (last resort)"));
+            }
+            finally
+            {
+                using (var connection = _site.Database())
+                    new SQLiteCommand("ALTER TABLE ErrorAside RENAME TO Error", connection).ExecuteNonQuery();
+            }
         }
     }
 }
