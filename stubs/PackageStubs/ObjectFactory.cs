@@ -29,7 +29,7 @@ namespace StructureMap
     /// <summary>The registry ObjectFactory.Initialize hands out; For&lt;T&gt;() takes the older API's form.</summary>
     public class InitializationExpression : Registry
     {
-        public new PluginTypeExpression<T> For<T>() => new PluginTypeExpression<T>(base.For<T>());
+        public PluginTypeExpression<T> For<T>() => new PluginTypeExpression<T>(base.For<T>());
     }
 
     /// <summary>How instances of one plugin type are built and scoped.</summary>

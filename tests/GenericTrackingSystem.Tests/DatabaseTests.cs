@@ -10,23 +10,11 @@ using Xunit;
 
 namespace GenericTrackingSystem.Tests
 {
-    /// <summary>Tests that point |DataDirectory| at a database of their own run one after another.</summary>
-    [CollectionDefinition("Database", DisableParallelization = true)]
-    public class DatabaseCollection { }
-
     /// <summary>The shipped schema (TrackingSystemDatabase.EnsureCreated) under the EF model of TrackingSystem.</summary>
     [Collection("Database")]
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : FreshDatabase
     {
-        private readonly string _dataDirectory = Path.Combine(Path.GetTempPath(), "gts-db-" + Guid.NewGuid().ToString("N"));
-
-        public DatabaseTests()
-        {
-            // |DataDirectory| of the connection string, as ASP.NET sets it to App_Data.
-            AppDomain.CurrentDomain.SetData("DataDirectory", _dataDirectory);
-        }
-
-        private string DatabaseFile => Path.Combine(_dataDirectory, "TrackingSystem.db");
+        private string DatabaseFile => Path.Combine(DataDirectory, "TrackingSystem.db");
 
         private static SQLiteConnection Open()
         {
@@ -103,7 +91,7 @@ namespace GenericTrackingSystem.Tests
         [Fact]
         public void ExistingDatabaseIsLeftAlone()
         {
-            Directory.CreateDirectory(_dataDirectory);
+            Directory.CreateDirectory(DataDirectory);
             using (var connection = Open())
             using (var command = new SQLiteCommand("CREATE TABLE Marker (Value TEXT); INSERT INTO Marker VALUES (@value)", connection))
             {
@@ -121,13 +109,6 @@ namespace GenericTrackingSystem.Tests
             {
                 Assert.Equal("kept", command.ExecuteScalar());
             }
-        }
-
-        public void Dispose()
-        {
-            SQLiteConnection.ClearAllPools();
-            if (Directory.Exists(_dataDirectory))
-                Directory.Delete(_dataDirectory, true);
         }
     }
 }

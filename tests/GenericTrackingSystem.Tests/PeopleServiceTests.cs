@@ -19,7 +19,7 @@ namespace GenericTrackingSystem.Tests
     /// signs in the users of stubs/StandIns/keystone-users.json.
     /// </summary>
     [Collection("Database")]
-    public class PeopleServiceTests : IClassFixture<StandInsFixture>, IDisposable
+    public class PeopleServiceTests : FreshDatabase, IClassFixture<StandInsFixture>
     {
         private const int SystemAdminProfileId = 1;
         private const int GlobalProfileId = (int)Constants.PersonProfileEnum.Global;
@@ -27,15 +27,10 @@ namespace GenericTrackingSystem.Tests
         private static readonly LoginDTO Admin = new LoginDTO { Username = "admin", Password = "admin-pass" };
         private static readonly LoginDTO User = new LoginDTO { Username = "user", Password = "user-pass" };
 
-        // The mapper the site's container builds.
-        private static readonly Lazy<IMapper> Mapper = new Lazy<IMapper>(() => IoC.Initialize().GetInstance<IMapper>());
-
-        private readonly string _dataDirectory = Path.Combine(Path.GetTempPath(), "gts-people-" + Guid.NewGuid().ToString("N"));
         private readonly IAppSettings _settings;
 
         public PeopleServiceTests(StandInsFixture standIns)
         {
-            AppDomain.CurrentDomain.SetData("DataDirectory", _dataDirectory);
             TrackingSystemDatabase.EnsureCreated();
             _settings = new Settings(new Dictionary<string, string>
             {
@@ -51,30 +46,13 @@ namespace GenericTrackingSystem.Tests
             public string this[string key] => _values.TryGetValue(key, out var value) ? value : null;
         }
 
-        private readonly List<PeopleService> _services = new List<PeopleService>();
 
-        /// <summary>A service over a new context, so it reads what earlier services saved; disposed with the test.</summary>
+        /// <summary>A service over a new context, so it reads what earlier services saved; its unit of work is disposed with the test.</summary>
         private PeopleService NewService()
         {
-            var service = new PeopleService(new SqlRepoUnitOfWork(new TrackingSystem()), Mapper.Value, _settings);
-            _services.Add(service);
-            return service;
-        }
-
-        /// <summary>Saves the entities, each with the new entities it refers to; they get their ids.</summary>
-        private static void Arrange(params object[] entities)
-        {
-            using (var context = new TrackingSystem())
-            {
-                foreach (var entity in entities)
-                    context.Set(entity.GetType()).Add(entity);
-                context.SaveChanges();
-            }
-        }
-
-        private static ZENDALIXProgram NewProgram(ZENDALIXSystem system, string name)
-        {
-            return new ZENDALIXProgram { ZENDALIXSystem = system, ShortName = name, Description = name, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+            var unitOfWork = new SqlRepoUnitOfWork(new TrackingSystem());
+            Disposables.Add(unitOfWork);
+            return new PeopleService(unitOfWork, Mapper.Value, _settings);
         }
 
         private static PersonProfile NewProfile(string name)
@@ -210,7 +188,7 @@ namespace GenericTrackingSystem.Tests
         [Fact]
         public void APersonProgramGivesItsPrivilegeInItsProgramOnlyWhileActiveOrInEveryProgramWhenSkipped()
         {
-            var system = new ZENDALIXSystem { ShortName = "S", Description = "System", Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+            var system = NewSystem();
             var programA = NewProgram(system, "A");
             var programB = NewProgram(system, "B");
             // Named like the per-program privilege "Supervisor", which a profile does not hold by its name.
@@ -242,7 +220,7 @@ namespace GenericTrackingSystem.Tests
         [Fact]
         public void ANavigationGrantLendsTheProfilesPrivilegeOnlyFromItsPageAndOnlyToTheGrantedProfile()
         {
-            var system = new ZENDALIXSystem { ShortName = "S", Description = "System", Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+            var system = NewSystem();
             var program = NewProgram(system, "A");
             var granted = NewProfile("Granted");
             var other = NewProfile("Other");
@@ -260,14 +238,6 @@ namespace GenericTrackingSystem.Tests
                 Assert.Equal("", service.GetPrivilegeViaNavigationPrivilege(other.PersonProfileId, 0, page, program.ZENDALIXProgramId));
                 Assert.Equal("", service.GetPrivilegeViaNavigationPrivilege(granted.PersonProfileId, 0, null, program.ZENDALIXProgramId));
             }
-        }
-
-        public void Dispose()
-        {
-            _services.ForEach(s => s.Dispose());
-            SQLiteConnection.ClearAllPools();
-            if (Directory.Exists(_dataDirectory))
-                Directory.Delete(_dataDirectory, true);
         }
     }
 }

@@ -17,17 +17,11 @@ namespace GenericTrackingSystem.Tests
     /// system check of SaveProgram and the program admin rule. Each test has a fresh database.
     /// </summary>
     [Collection("Database")]
-    public class ProgramServiceTests : IDisposable
+    public class ProgramServiceTests : FreshDatabase
     {
-        // The mapper the site's container builds.
-        private static readonly Lazy<IMapper> Mapper = new Lazy<IMapper>(() => IoC.Initialize().GetInstance<IMapper>());
-
-        private readonly string _dataDirectory = Path.Combine(Path.GetTempPath(), "gts-program-" + Guid.NewGuid().ToString("N"));
-        private readonly List<SqlRepoUnitOfWork> _unitsOfWork = new List<SqlRepoUnitOfWork>();
 
         public ProgramServiceTests()
         {
-            AppDomain.CurrentDomain.SetData("DataDirectory", _dataDirectory);
             TrackingSystemDatabase.EnsureCreated();
         }
 
@@ -35,30 +29,10 @@ namespace GenericTrackingSystem.Tests
         private GSXProgramService NewService()
         {
             var unitOfWork = new SqlRepoUnitOfWork(new TrackingSystem());
-            _unitsOfWork.Add(unitOfWork);
+            Disposables.Add(unitOfWork);
             return new GSXProgramService(unitOfWork, Mapper.Value);
         }
 
-        /// <summary>Saves the entities, each with the new entities it refers to; they get their ids.</summary>
-        private static void Arrange(params object[] entities)
-        {
-            using (var context = new TrackingSystem())
-            {
-                foreach (var entity in entities)
-                    context.Set(entity.GetType()).Add(entity);
-                context.SaveChanges();
-            }
-        }
-
-        private static ZENDALIXProgram NewProgram(ZENDALIXSystem system, string name)
-        {
-            return new ZENDALIXProgram { ZENDALIXSystem = system, ShortName = name, Description = name, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
-        }
-
-        private static ZENDALIXSystem NewSystem()
-        {
-            return new ZENDALIXSystem { ShortName = "S", Description = "System", Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
-        }
 
         /// <summary>The program with a section placing the prop, a person program of the Global profile and an application with a value of the prop.</summary>
         private static object[] ProgramRows(ZENDALIXProgram program, Prop prop)
@@ -131,14 +105,6 @@ namespace GenericTrackingSystem.Tests
             var service = NewService();
             Assert.True(service.IsProfileProgramAdmin(1, program.ZENDALIXProgramId));
             Assert.False(service.IsProfileProgramAdmin(17, program.ZENDALIXProgramId));
-        }
-
-        public void Dispose()
-        {
-            _unitsOfWork.ForEach(u => u.Dispose());
-            SQLiteConnection.ClearAllPools();
-            if (Directory.Exists(_dataDirectory))
-                Directory.Delete(_dataDirectory, true);
         }
     }
 }
