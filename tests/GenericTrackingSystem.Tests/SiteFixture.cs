@@ -9,8 +9,11 @@ using Xunit;
 
 namespace GenericTrackingSystem.Tests
 {
-    /// <summary>Tests that call the running site share one site, started once.</summary>
-    [CollectionDefinition("Site")]
+    /// <summary>
+    /// Tests that call the running site share one site, started once. They run apart from the other collections, since
+    /// their EF model points |DataDirectory| at the site's App_Data (see <see cref="SiteFixture.Model"/>).
+    /// </summary>
+    [CollectionDefinition("Site", DisableParallelization = true)]
     public class SiteCollection : ICollectionFixture<SiteFixture> { }
 
     /// <summary>
@@ -67,6 +70,13 @@ namespace GenericTrackingSystem.Tests
             var connection = new SQLiteConnection($"data source={Path.Combine(RunDirectory, "webroot", "App_Data", "TrackingSystem.db")}");
             connection.Open();
             return connection;
+        }
+
+        /// <summary>The EF model on the site's database, for a test's own input that no route creates.</summary>
+        public QuareRio.Repository.Domain.TrackingSystem Model()
+        {
+            AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(RunDirectory, "webroot", "App_Data"));
+            return new QuareRio.Repository.Domain.TrackingSystem();
         }
 
         private Process Script(string name, string arguments)
