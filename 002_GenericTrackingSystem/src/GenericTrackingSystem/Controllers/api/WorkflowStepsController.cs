@@ -139,6 +139,8 @@ namespace GenericTrackingSystem.Controllers.api
                 return BadRequest();
 
             var workflowStep = _workflowService.GetWorkflowStepById(workflowStepId);
+            if (workflowStep == null)
+                return BadRequest();
             _workflowService.Delete(workflowStep);
             _unitOfWork.SaveChanges();
 
