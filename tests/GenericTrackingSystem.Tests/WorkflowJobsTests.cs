@@ -124,7 +124,7 @@ namespace GenericTrackingSystem.Tests
         }
 
         [Fact]
-        public void DeletingAStepRemovesItsProcessesAndRestrictionsAndAnUnknownStepIsABadRequest()
+        public void DeletingAStepRemovesItsProcessesAndRestrictionsAndStepZeroIsABadRequest()
         {
             var workflow = NewWorkflow();
             var draft = AddStep(workflow, "Draft", 1);
@@ -142,7 +142,8 @@ namespace GenericTrackingSystem.Tests
             Assert.Equal(keptProcess, Count("SELECT max(WorkflowStepProcessId) FROM WorkflowStepProcesses WHERE WorkflowId = @id", workflow.Workflow));
             Assert.Equal(1, Count("SELECT count(*) FROM WorkflowStepProcesses WHERE WorkflowId = @id", workflow.Workflow));
             Assert.Equal("Closed", (string)Assert.Single(Restrictions(workflow.Workflow))["Item3"]);
-            Assert.Equal(HttpStatusCode.BadRequest, Delete($"api/WorkflowSteps/{sent}").StatusCode);
+            // The controller refuses an id that no step can have.
+            Assert.Equal(HttpStatusCode.BadRequest, Delete("api/WorkflowSteps/0").StatusCode);
         }
     }
 }

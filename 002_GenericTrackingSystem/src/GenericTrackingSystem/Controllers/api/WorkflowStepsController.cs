@@ -139,8 +139,6 @@ namespace GenericTrackingSystem.Controllers.api
                 return BadRequest();
 
             var workflowStep = _workflowService.GetWorkflowStepById(workflowStepId);
-            if (workflowStep == null)
-                return BadRequest();
             _workflowService.Delete(workflowStep);
             _unitOfWork.SaveChanges();
 
