@@ -4,11 +4,11 @@
 # The run folder holds the site's own web root (links to the project's bin/, Views/ and Global.asax, with a
 # Web.config pointing at this run's ports and mail folder, and App_Data with the database).
 #   bash scripts/start.sh [--port 8080] [--run-dir .run] [--fastcgi-port 9000] [--securetoken-port 9101]
-#                         [--keystone-port 9102] [--no-build]
+#                         [--keystone-port 9102] [--esa-port 9103] [--no-build]
 # Stop it with: bash scripts/stop.sh [--run-dir .run]
 set -e
 cd "$(dirname "$0")/.."
-PORT=8080 RUN_DIR=.run FASTCGI_PORT=9000 SECURETOKEN_PORT=9101 KEYSTONE_PORT=9102 BUILD=1
+PORT=8080 RUN_DIR=.run FASTCGI_PORT=9000 SECURETOKEN_PORT=9101 KEYSTONE_PORT=9102 ESA_PORT=9103 BUILD=1
 while [ $# -gt 0 ]; do
   case "$1" in
     --port) PORT=$2; shift 2 ;;
@@ -16,6 +16,7 @@ while [ $# -gt 0 ]; do
     --fastcgi-port) FASTCGI_PORT=$2; shift 2 ;;
     --securetoken-port) SECURETOKEN_PORT=$2; shift 2 ;;
     --keystone-port) KEYSTONE_PORT=$2; shift 2 ;;
+    --esa-port) ESA_PORT=$2; shift 2 ;;
     --no-build) BUILD=; shift ;;
     *) echo "unknown option $1" >&2; exit 2 ;;
   esac
@@ -35,12 +36,14 @@ for item in bin Views Global.asax; do ln -sfn "$WEB/$item" "$RUN/webroot/$item";
 setting() { echo "s|\(key=\"$1\" value=\"\)[^\"]*|\1$2|"; }
 sed -e "$(setting KeystoneApiUrl "http://127.0.0.1:$KEYSTONE_PORT/")" \
     -e "$(setting SecureTokenAPIUrl "http://127.0.0.1:$SECURETOKEN_PORT/")" \
+    -e "$(setting DataTransferApiEndPoint "http://127.0.0.1:$ESA_PORT/")" \
     -e "$(setting LocalHostTestingFolder "$RUN/mail")" \
     -e "$(setting PartnerPortalWebsiteUrl "http://127.0.0.1:$PORT/")" \
     "$WEB/Web.config" > "$RUN/webroot/Web.config"
 
 mono "$STANDINS" --securetoken "127.0.0.1:$SECURETOKEN_PORT" --securetoken-user gts --securetoken-password gts-secret \
-  --keystone "127.0.0.1:$KEYSTONE_PORT" > "$RUN/standins.log" 2>&1 &
+  --keystone "127.0.0.1:$KEYSTONE_PORT" --esa "127.0.0.1:$ESA_PORT" --esa-user gts --esa-password gts-secret \
+  > "$RUN/standins.log" 2>&1 &
 echo $! > "$RUN/standins.pid"
 
 TMPDIR=$RUN/tmp MONO_IOMAP=all fastcgi-mono-server4 --applications="/:$RUN/webroot" \

@@ -2,6 +2,7 @@
 // One process, one loopback HttpListener per service given on the command line:
 //   mono StandIns.exe --securetoken 127.0.0.1:9101 [--securetoken-user U --securetoken-password P]
 //                     --keystone 127.0.0.1:9102 [--keystone-users path/to/keystone-users.json]
+//                     --esa 127.0.0.1:9103 --esa-user U --esa-password P [--esa-data path/to/esa-data.json]
 // Each service answers only the routes the project's clients send.
 using System;
 using System.Collections.Generic;
@@ -43,10 +44,19 @@ namespace StandIns
                 listeners.Add(Listen(keystoneAddress, new KeystoneStandIn(usersFile)));
             }
 
+            if (options.TryGetValue("esa", out var esaAddress))
+            {
+                if (!options.TryGetValue("esa-data", out var dataFile))
+                    dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "esa-data.json");
+                options.TryGetValue("esa-user", out var user);
+                options.TryGetValue("esa-password", out var password);
+                listeners.Add(Listen(esaAddress, new EsaStandIn(dataFile, user, password)));
+            }
+
             if (listeners.Count == 0)
             {
                 Console.Error.WriteLine("usage: StandIns.exe [--securetoken host:port [--securetoken-user U --securetoken-password P]]"
-                    + " [--keystone host:port [--keystone-users path]]");
+                    + " [--keystone host:port [--keystone-users path]] [--esa host:port --esa-user U --esa-password P [--esa-data path]]");
                 return 2;
             }
 

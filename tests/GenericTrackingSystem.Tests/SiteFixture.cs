@@ -32,7 +32,7 @@ namespace GenericTrackingSystem.Tests
             RunDirectory = Path.Combine(Path.GetTempPath(), "gts-site-" + Guid.NewGuid().ToString("N"));
             Port = StandInsFixture.FreePort();
             var start = Script("start.sh", $"--no-build --run-dir {RunDirectory} --port {Port} --fastcgi-port {StandInsFixture.FreePort()}"
-                + $" --securetoken-port {StandInsFixture.FreePort()} --keystone-port {StandInsFixture.FreePort()}");
+                + $" --securetoken-port {StandInsFixture.FreePort()} --keystone-port {StandInsFixture.FreePort()} --esa-port {StandInsFixture.FreePort()}");
             if (!start.WaitForExit(300000) || start.ExitCode != 0)
                 throw new InvalidOperationException("the site did not start: " + start.StandardError.ReadToEnd());
         }

@@ -1723,3 +1723,6 @@ INSERT INTO [PersonProgramPrivileges] ([PersonProgramPrivilegeId], [ShortName], 
 INSERT INTO [PersonProfile] ([PersonProfileId], [ShortName], [Description], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
     (1, 'System Admin', 'System administrators', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (17, 'Global', 'Every signed-in person', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
+
+-- External sources: "ESA" (ESAService.EsaExternalSourceName) links an application to its record in the funding system.
+INSERT INTO [ExternalSource] ([ExternalSourceId], [Name], [Active]) VALUES (1, 'ESA', 1);

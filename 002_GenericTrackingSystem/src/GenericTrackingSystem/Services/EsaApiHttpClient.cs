@@ -172,6 +172,101 @@ namespace GenericTrackingSystem.Services
             }
         }
 
+        /// <summary>
+        /// Calls the DataTransferApi GetEsaPrograms endpoint: every ESA program.
+        /// </summary>
+        public List<EsaProgramDTO> GetEsaPrograms()
+        {
+            return GetData<List<EsaProgramDTO>>("api/PartnerAdmin/GetEsaPrograms") ?? new List<EsaProgramDTO>();
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi GetGranteeByEsaProgramId endpoint: the contract data of every
+        /// grantee of the ESA program.
+        /// </summary>
+        public List<EsaContractDataDTO> GetGranteeByEsaProgramId(int esaProgramId)
+        {
+            return GetData<List<EsaContractDataDTO>>(string.Format("api/PartnerAdmin/GetGranteeByEsaProgramId?esaProgramId={0}", esaProgramId))
+                ?? new List<EsaContractDataDTO>();
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi GetGranteeEsaData endpoint: the contract data of the contract
+        /// number, or null.
+        /// </summary>
+        public EsaContractDataDTO GetGranteeEsaData(string contractNumber)
+        {
+            return GetData<EsaContractDataDTO>(string.Format("api/PartnerAdmin/GetGranteeEsaData?contractNumber={0}", contractNumber));
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi getEsaApplicationAndGranteeData endpoint: the application and
+        /// grantee data of the ESA id, or null.
+        /// </summary>
+        public ESAApplicationAndGranteeDataDTO GetEsaApplicationAndGranteeData(string esaId)
+        {
+            return GetData<ESAApplicationAndGranteeDataDTO>(string.Format("api/ReportData/getEsaApplicationAndGranteeData?esaId={0}", esaId));
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi getEsaReportData endpoint for the ESA id in the ZENDALIX
+        /// program; each flag asks for one more kind of data (invoices, site codes, project manager).
+        /// </summary>
+        public EsaDataDTO GetEsaReportData(bool getInvoiceData, bool getSiteCodes, bool getProjectManager, string esaId, int programId)
+        {
+            return GetData<EsaDataDTO>(string.Format("api/ReportData/getEsaReportData?esaId={0}&programId={1}&getInvoiceData={2}&getSiteCodes={3}&getProjectManager={4}",
+                esaId, programId, getInvoiceData, getSiteCodes, getProjectManager));
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi getBosFundsAvailable endpoint; the contract filter is sent as
+        /// in GetApprovedProjectData.
+        /// </summary>
+        public EsaDataDTO GetEsaAvailableFundsData(int zendalixProgramId, string fiscalYears, string contractFilter)
+        {
+            var filterParam = string.IsNullOrEmpty(contractFilter) ? "null" : contractFilter;
+            return GetData<EsaDataDTO>(string.Format("api/ReportData/getBosFundsAvailable?zendalixProgramId={0}&fiscalYears={1}&contractFilter={2}", zendalixProgramId, fiscalYears, filterParam));
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi getBosLegislativeDistricts endpoint.
+        /// </summary>
+        public EsaDataDTO GetLegislativeDistrictReportData(int zendalixProgramId, string fiscalYears, string quareRioStatuses, string counties)
+        {
+            return GetData<EsaDataDTO>(string.Format("api/ReportData/getBosLegislativeDistricts?zendalixProgramId={0}&fiscalYears={1}&quareRioStatuses={2}&counties={3}",
+                zendalixProgramId, fiscalYears, quareRioStatuses, counties));
+        }
+
+        /// <summary>
+        /// Calls the DataTransferApi getBosProjectList endpoint.
+        /// </summary>
+        public EsaDataDTO GetProjectListReportData(int zendalixProgramId, string fiscalYears, string quareRioStatuses, string counties)
+        {
+            return GetData<EsaDataDTO>(string.Format("api/ReportData/getBosProjectList?zendalixProgramId={0}&fiscalYears={1}&quareRioStatuses={2}&counties={3}",
+                zendalixProgramId, fiscalYears, quareRioStatuses, counties));
+        }
+
+        /// <summary>
+        /// The GET of the calls above, made as the first three make theirs: a new bearer token, then
+        /// the request; throws on a non-success status and answers the body (null for a JSON null).
+        /// </summary>
+        private T GetData<T>(string requestUri)
+        {
+            var tokenResponse = GetBearerToken();
+            using (var tokenClient = new System.Net.Http.HttpClient())
+            {
+                tokenClient.BaseAddress = new System.Uri(ConfigurationManager.AppSettings["DataTransferApiEndPoint"]);
+                tokenClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+                tokenClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", tokenResponse.Token);
+
+                var response = tokenClient.GetAsync(requestUri).Result;
+                if (!response.IsSuccessStatusCode)
+                    throw new System.Exception("DataTransferApi request failed. Status: " + response.StatusCode);
+
+                return JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
+            }
+        }
+
         public void Dispose()
         {
             Dispose(true);
