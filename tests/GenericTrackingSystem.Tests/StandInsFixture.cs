@@ -18,17 +18,23 @@ namespace GenericTrackingSystem.Tests
         {
             SecureTokenPort = FreePort();
             KeystonePort = FreePort();
+            _process = Start($"--securetoken 127.0.0.1:{SecureTokenPort} --securetoken-user {SecureTokenUser} --securetoken-password {SecureTokenPassword}"
+                + $" --keystone 127.0.0.1:{KeystonePort}");
+        }
+
+        /// <summary>Starts StandIns.exe with the arguments and waits until it is ready.</summary>
+        public static Process Start(string arguments)
+        {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandIns.exe");
-            _process = Process.Start(new ProcessStartInfo("mono",
-                $"\"{exe}\" --securetoken 127.0.0.1:{SecureTokenPort} --securetoken-user {SecureTokenUser} --securetoken-password {SecureTokenPassword}"
-                + $" --keystone 127.0.0.1:{KeystonePort}")
+            var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {arguments}")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            var ready = _process.StandardOutput.ReadLine();
+            var ready = process.StandardOutput.ReadLine();
             if (ready != "stand-ins ready")
                 throw new InvalidOperationException("the stand-ins did not start: " + ready);
+            return process;
         }
 
         public int SecureTokenPort { get; }
