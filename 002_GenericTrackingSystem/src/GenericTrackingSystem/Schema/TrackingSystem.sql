@@ -1723,3 +1723,7 @@ INSERT INTO [PersonProgramPrivileges] ([PersonProgramPrivilegeId], [ShortName], 
 INSERT INTO [PersonProfile] ([PersonProfileId], [ShortName], [Description], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
     (1, 'System Admin', 'System administrators', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (17, 'Global', 'Every signed-in person', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
+
+-- Template types: DocumentFieldMergeFactory merges the fields of a template whose type is named "Word".
+INSERT INTO [TemplateTypes] ([TemplateTypeId], [ShortName], [Description], [IsActive]) VALUES
+    (1, 'Word', 'Word document (.docx)', 1);
