@@ -1726,3 +1726,7 @@ INSERT INTO [PersonProfile] ([PersonProfileId], [ShortName], [Description], [Cre
 
 -- External sources: "ESA" (ESAService.EsaExternalSourceName) links an application to its record in the funding system.
 INSERT INTO [ExternalSource] ([ExternalSourceId], [Name], [Active]) VALUES (1, 'ESA', 1);
+
+-- Template types: DocumentFieldMergeFactory merges the fields of a template whose type is named "Word".
+INSERT INTO [TemplateTypes] ([TemplateTypeId], [ShortName], [Description], [IsActive]) VALUES
+    (1, 'Word', 'Word document (.docx)', 1);
