@@ -200,5 +200,15 @@ namespace GenericTrackingSystem.Services
         IQueryable<PropFormat> GetAllPropFormatAsQueryable(Func<IQueryable<PropFormat>, IOrderedQueryable<PropFormat>> orderBy = null, int? limit = null);
         PropFormat Add(PropFormat entity);
         void Update(PropFormat entity);
+
+        /// <summary>
+        /// The admin grid of the placements of a section or a tab, given as PropConfigModels, with
+        /// the lists the admin screen picks from.
+        /// </summary>
+        PropConfigAdminModel GetPropConfigAdminModel(string parentEntityName, List<PropConfigModel> propConfigs);
+        /// <summary>
+        /// The edit view of one placement, given as a PropConfigModel; the caller fills PersonProps.
+        /// </summary>
+        EditPropConfigViewModel GetEditPropConfigViewModel(PropConfigModel propConfig);
     }
 }

@@ -1409,5 +1409,129 @@ namespace GenericTrackingSystem.Services
 		{
 			unitOfWork.GetRepository<PropFormat>().Update(entity);
 		}
+
+		#region Prop configuration
+		/// <summary>
+		/// The columns of a row of a section's or a tab's grid: the Bootstrap grid of the site's pages.
+		/// </summary>
+		public const int GridColumnCount = 12;
+
+		/// <summary>
+		/// The grid of the placements of a section or a tab, with the lists the admin screen picks
+		/// from: the active element types, every prop, element validation and person profile, the
+		/// accesses a profile can have on a prop, and the accesses each element type allows.
+		/// MaxRowNumber is the last row that places a prop.
+		/// </summary>
+		public PropConfigAdminModel GetPropConfigAdminModel(string parentEntityName, List<PropConfigModel> propConfigs)
+		{
+			var rows = GetPropConfigRows(propConfigs);
+			return new PropConfigAdminModel
+			{
+				ParentEntityName = parentEntityName,
+				MaxRowNumber = rows.Count,
+				Rows = rows,
+				HasProperties = propConfigs.Any(),
+				ElementTypes = unitOfWork.GetRepository<ElementType>().GetAsQueryable(t => t.Active, q => q.OrderBy(t => t.ShortName), null)
+					.Select(t => new ElementTypeDTO { ElementTypeId = t.ElementTypeId, ShortName = t.ShortName, Active = t.Active, CanHaveMultiValue = t.CanHaveMultiValue }).ToList(),
+				Props = unitOfWork.GetRepository<Prop>().GetAsQueryable(null, q => q.OrderBy(p => p.ShortName), null).ToList()
+					.Select(p => _GetPropDTO(p, null, null, null)).ToList(),
+				ElementValidations = unitOfWork.GetRepository<ElementValidation>().GetAsQueryable(null, q => q.OrderBy(v => v.ElementValidationId), null)
+					.Select(v => new ElementValidationDTO
+					{
+						ElementValidationId = v.ElementValidationId,
+						ElementValidationTypeId = v.ElementValidationTypeId,
+						Parameter = v.Parameter,
+						ShortName = v.ElementValidationType.ShortName,
+						Description = v.ElementValidationType.Description
+					}).ToList(),
+				PersonProfiles = unitOfWork.GetRepository<PersonProfile>().GetAsQueryable(null, q => q.OrderBy(p => p.ShortName), null)
+					.Select(p => new PersonProfileDTO { PersonProfileId = p.PersonProfileId, ShortName = p.ShortName, Description = p.Description }).ToList(),
+				PersonPropAccesses = _GetPersonPropAccesses(),
+				ElementTypePersonPropAccess = unitOfWork.GetRepository<ElementTypePersonPropAccess>().GetAsQueryable(null, null, null)
+					.Select(a => new ElementTypePersonPropAccessDTO
+					{
+						ElementTypePersonPropAccessId = a.ElementTypePersonPropAccessId,
+						ElementTypeId = a.ElementTypeId,
+						PersonPropAccessId = a.PersonPropAccessId
+					}).ToList()
+			};
+		}
+
+		/// <summary>
+		/// The edit view of one placement of a prop: the element classes of its element type, the
+		/// active icon classes (and the one it shows), and the accesses a profile can have on it. The
+		/// placement's ElementTypeName is filled from its ElementTypeId; PersonProps is left empty
+		/// for the caller, who knows where the placement sits.
+		/// </summary>
+		public EditPropConfigViewModel GetEditPropConfigViewModel(PropConfigModel propConfig)
+		{
+			var elementTypeId = propConfig.ElementTypeId;
+			propConfig.ElementTypeName = unitOfWork.GetRepository<ElementType>().GetAsQueryable(t => t.ElementTypeId == elementTypeId, null, null)
+				.Select(t => t.ShortName).FirstOrDefault();
+			return new EditPropConfigViewModel
+			{
+				PropConfig = propConfig,
+				ElementClasses = unitOfWork.GetRepository<ElementClass>().GetAsQueryable(c => c.ElementClassElementTypes.Any(t => t.ElementTypeId == elementTypeId), q => q.OrderBy(c => c.ShortName), null)
+					.Select(c => new ElementClassDTO { ElementClassId = c.ElementClassId, ShortName = c.ShortName, ClassString = c.ClassString, Description = c.Description }).ToList(),
+				IconClasses = unitOfWork.GetRepository<IconClass>().GetAsQueryable(null, q => q.OrderBy(c => c.ShortName), null).ToList()
+					.Where(c => c.Active || propConfig.IconClassId == c.IconClassId.ToString())
+					.Select(c => new IconClassDTO { IconClassId = c.IconClassId, ShortName = c.ShortName, Description = c.Description, ClassString = c.ClassString, Active = c.Active }).ToList(),
+				PersonProps = new List<PersonPropDTO>(),
+				PersonPropAccess = _GetPersonPropAccesses()
+			};
+		}
+
+		/// <summary>
+		/// Rows 1 to the last row that places a prop, empty rows included, each with its placements
+		/// by column. Every placement gets its ConfigurationIssues (it starts before column 1 or in
+		/// columns an earlier placement of the row takes, spans no column, or ends past
+		/// GridColumnCount) and the blank columns after it; a row counts the blank columns before its
+		/// first placement.
+		/// </summary>
+		public static List<PropConfigRowModel> GetPropConfigRows(List<PropConfigModel> propConfigs)
+		{
+			var rows = new List<PropConfigRowModel>();
+			int lastRow = propConfigs.Select(c => c.InRow).DefaultIfEmpty(0).Max();
+			for (int rowNumber = 1; rowNumber <= lastRow; rowNumber++)
+			{
+				var configs = propConfigs.Where(c => c.InRow == rowNumber).OrderBy(c => c.InColumn).ThenBy(c => c.Id).ToList();
+				int taken = 0;
+				for (int i = 0; i < configs.Count; i++)
+				{
+					var config = configs[i];
+					int end = config.InColumn + config.ColSpan - 1;
+					config.ConfigurationIssues = new List<string>();
+					if (config.InColumn < 1)
+						config.ConfigurationIssues.Add($"Starts in column {config.InColumn}, before column 1.");
+					else if (config.InColumn <= taken)
+						config.ConfigurationIssues.Add($"Starts in column {config.InColumn}, in the columns up to {taken} that another prop of row {rowNumber} takes.");
+					if (config.ColSpan < 1)
+						config.ConfigurationIssues.Add($"Spans {config.ColSpan} columns.");
+					if (end > GridColumnCount)
+						config.ConfigurationIssues.Add($"Ends in column {end}, past column {GridColumnCount}.");
+					config.EmptyColumnsAfterCount = Math.Max(0, (i + 1 < configs.Count ? configs[i + 1].InColumn - 1 : GridColumnCount) - end);
+					taken = Math.Max(taken, end);
+				}
+				rows.Add(new PropConfigRowModel
+				{
+					RowNumber = rowNumber,
+					EmptyColumnsBeforeCount = configs.Count == 0 ? GridColumnCount : Math.Max(0, configs[0].InColumn - 1),
+					PropConfigs = configs
+				});
+			}
+			return rows;
+		}
+
+		/// <summary>
+		/// The accesses a person profile can have on a prop: the privileges given per program, which
+		/// took the place of the prop accesses (their ids are what PersonProp.PersonProgramPrivilegeId
+		/// holds).
+		/// </summary>
+		private List<PersonPropAccessDTO> _GetPersonPropAccesses()
+		{
+			return unitOfWork.GetRepository<PersonProgramPrivilege>().GetAsQueryable(p => p.ForPrograms, q => q.OrderBy(p => p.PersonProgramPrivilegeId), null)
+				.Select(p => new PersonPropAccessDTO { PersonPropAccessId = p.PersonProgramPrivilegeId, ShortName = p.ShortName }).ToList();
+		}
+		#endregion
 	}
 }

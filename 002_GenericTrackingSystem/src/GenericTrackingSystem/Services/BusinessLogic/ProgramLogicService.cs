@@ -80,9 +80,10 @@ namespace GenericTrackingSystem.Services.BusinessLogic
         }
 
         /// <summary>
-        /// The active top-level navigations, with their active children, that the person may see: a
-        /// system administrator sees every one; anyone else those granted to them or their profile by
-        /// navigation privileges, and those no privilege restricts. An unknown GUID sees none.
+        /// The active top-level navigations, with their active children and the programs placed on
+        /// each, that the person may see: a system administrator sees every one; anyone else those
+        /// granted to them or their profile by navigation privileges, and those no privilege
+        /// restricts. An unknown GUID sees none.
         /// </summary>
         public List<NavigationDTO> GetNavigations(Guid userGuid)
         {
@@ -90,7 +91,7 @@ namespace GenericTrackingSystem.Services.BusinessLogic
             if (people == null)
                 return new List<NavigationDTO>();
 
-            var navigations = Query<Navigation>().Where(n => n.IsActive).Include(n => n.NavigationPrivileges).Include(n => n.IconClass)
+            var navigations = Query<Navigation>().Where(n => n.IsActive).Include(n => n.NavigationPrivileges).Include(n => n.IconClass).Include(n => n.Programs)
                 .OrderBy(n => n.DisplayOrder).ToList();
             if (!_peopleService.IsUserSystemAdmin(people))
             {
