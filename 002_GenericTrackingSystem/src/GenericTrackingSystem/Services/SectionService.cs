@@ -142,6 +142,9 @@ namespace GenericTrackingSystem.Services
             return section == null ? null : _mapper.Map<SectionDTO>(section);
         }
 
+        /// <summary>
+        /// Every section by program and display order.
+        /// </summary>
         public List<SectionDTO> GetSectionList()
         {
             return GetAll().ToList();
@@ -383,6 +386,9 @@ namespace GenericTrackingSystem.Services
         #endregion
 
         #region Person sections
+        /// <summary>
+        /// Every person section; the query runs here, anything the caller adds runs in memory.
+        /// </summary>
         public IQueryable<PersonSectionDTO> GetAllPersonSectionAsQueryable()
         {
             return _mapper.Map<List<PersonSectionDTO>>(_Query<PersonSection>().ToList()).AsQueryable();
@@ -597,7 +603,8 @@ namespace GenericTrackingSystem.Services
         /// <summary>
         /// In every row of every section, moves each prop format (by column) that starts before
         /// column 1 or in the columns an earlier one of the row takes to the first free column after
-        /// them, and commits. One message per moved prop format.
+        /// them, with now as its last update (no person is given), and commits. One message per moved
+        /// prop format.
         /// </summary>
         public List<string> FixSectionInColumnConfigurations()
         {
