@@ -119,7 +119,7 @@ namespace GenericTrackingSystem.Tests
             }
             using (var context = new TrackingSystem())
             {
-                Assert.Equal(peopleId, context.Peoples.Single().PeopleId);
+                Assert.Equal(peopleId, context.Peoples.Single(p => p.Username != null).PeopleId);
             }
         }
 
@@ -134,7 +134,7 @@ namespace GenericTrackingSystem.Tests
             }
             using (var context = new TrackingSystem())
             {
-                Assert.Empty(context.Peoples);
+                Assert.Empty(context.Peoples.Where(p => p.Username != null));
             }
         }
 

@@ -104,6 +104,19 @@ namespace GenericTrackingSystem.Tests
             }
         }
 
+        /// <summary>Props placed in a section of the program: the test's own input through the EF model (no route creates one).</summary>
+        protected int[] CreateProps(int programId, params string[] names)
+        {
+            using (var model = Site.Model())
+            {
+                var section = new Section { ZENDALIXProgramId = programId, ShortName = "Main", Description = "Main", CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+                var props = names.Select(n => new Prop { ShortName = n, Description = n, ElementTypeID = 2, DataTypeId = 1, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now }).ToList();
+                model.PropFormats.AddRange(props.Select(p => new PropFormat { Section = section, Prop = p, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now }));
+                model.SaveChanges();
+                return props.Select(p => p.PropId).ToArray();
+            }
+        }
+
         public void Dispose()
         {
             Client.Dispose();

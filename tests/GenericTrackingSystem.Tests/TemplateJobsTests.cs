@@ -21,19 +21,7 @@ namespace GenericTrackingSystem.Tests
         {
         }
 
-        /// <summary>Props placed in a section of the program, and (for an application) their values: the test's own input through the EF model.</summary>
-        private int[] CreateProps(int programId, params string[] names)
-        {
-            using (var model = Site.Model())
-            {
-                var section = new Section { ZENDALIXProgramId = programId, ShortName = "Main", Description = "Main", CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
-                var props = names.Select(n => new Prop { ShortName = n, Description = n, ElementTypeID = 2, DataTypeId = 1, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now }).ToList();
-                model.PropFormats.AddRange(props.Select(p => new PropFormat { Section = section, Prop = p, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now }));
-                model.SaveChanges();
-                return props.Select(p => p.PropId).ToArray();
-            }
-        }
-
+        /// <summary>Values of props for an application: the test's own input through the EF model.</summary>
         private void SetValue(int applicationId, int propId, string value)
         {
             using (var model = Site.Model())

@@ -133,8 +133,10 @@ CREATE TABLE [AuditLogEmailValues] (
     [EmailCc] nvarchar COLLATE NOCASE,
     [EmailSubject] nvarchar COLLATE NOCASE,
     [EmailBody] nvarchar COLLATE NOCASE,
-    [TimeStamp] datetime NOT NULL
+    [TimeStamp] datetime NOT NULL,
+    FOREIGN KEY ([AuditLogId]) REFERENCES [AuditLogs] ([AuditLogId])
 );
+CREATE INDEX [AuditLogEmailValues_IX_AuditLogId] ON [AuditLogEmailValues] ([AuditLogId]);
 
 CREATE TABLE [AuditLogs] (
     [AuditLogId] INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL,
@@ -1723,6 +1725,10 @@ INSERT INTO [PersonProgramPrivileges] ([PersonProgramPrivilegeId], [ShortName], 
 INSERT INTO [PersonProfile] ([PersonProfileId], [ShortName], [Description], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
     (1, 'System Admin', 'System administrators', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP),
     (17, 'Global', 'Every signed-in person', 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
+
+-- The system account the batch routes and EmailHelper name as "CSRAdmin": no Username, so nobody signs in as it.
+INSERT INTO [People] ([PeopleId], [Username], [Email], [FirstName], [LastName], [PersonProfileId], [CreatedById], [CreatedDateTime], [LastUpdatedById], [LastUpdatedDateTime]) VALUES
+    (1, NULL, 'CSRAdmin', 'CSR', 'Admin', 1, 0, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP);
 
 -- External sources: "ESA" (ESAService.EsaExternalSourceName) links an application to its record in the funding system.
 INSERT INTO [ExternalSource] ([ExternalSourceId], [Name], [Active]) VALUES (1, 'ESA', 1);

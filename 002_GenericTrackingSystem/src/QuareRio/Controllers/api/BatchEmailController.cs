@@ -108,7 +108,7 @@ namespace QuareRio.Controllers.api
         /// </summary>
         private EmailDTO BuildEmailDtoForMatch(PropValue conditionVal, PropValue emailVal, int emailTemplateId)
         {
-            var emailConfiguration = new EmailDTO();
+            var emailConfiguration = new EmailDTO { EmailTo = emailVal.DBValue };
             var application = _context.ZENDALIXApplications.SingleOrDefault(x => x.ZENDALIXApplicationId == conditionVal.ZENDALIXApplicationId);
 
             // A missing template throws here, and that exception leaves Process before any email
@@ -119,7 +119,7 @@ namespace QuareRio.Controllers.api
             if (emailTemplate.MailApplicationCreator)
             {
                 // For templates that mail the creator, the creator's address is set when present;
-                // otherwise EmailTo stays as EmailDTO left it.
+                // otherwise EmailTo stays the Contact Email value.
                 var creatorEmail = GetPropValueByNameAndAppId("Application Created By Email", conditionVal.ZENDALIXApplicationId);
                 if (!string.IsNullOrEmpty(creatorEmail))
                     emailConfiguration.EmailTo = creatorEmail;

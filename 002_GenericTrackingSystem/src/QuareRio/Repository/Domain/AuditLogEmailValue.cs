@@ -9,6 +9,7 @@ namespace QuareRio.Repository.Domain
     {
         public int AuditLogEmailValueId { get; set; }
         public int AuditLogId { get; set; }
+        public AuditLog AuditLog { get; set; }
         public int PeopleId { get; set; }
         public string EmailFrom { get; set; }
         public string EmailTo { get; set; }

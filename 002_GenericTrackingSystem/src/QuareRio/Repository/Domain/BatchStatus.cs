@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace QuareRio.Repository.Domain
 {
     /// <summary>
-    /// One run of a named batch: Started, then Completed, Failed or Aborted.
+    /// One run of a named batch: Started, then Ended or Aborted.
     /// </summary>
     [Table("BatchStatus")]
     public class BatchStatus
