@@ -104,6 +104,38 @@ namespace GenericTrackingSystem.Tests
             }
         }
 
+        /// <summary>
+        /// Signs the browser into a new program (the "program" cookie) for the routes whose gate asks for a program in
+        /// which the person holds the role (RoleLevel = "System Admin").
+        /// </summary>
+        protected int ChooseNewProgram()
+        {
+            var programId = CreateProgram("Prog " + Guid.NewGuid().ToString("N"));
+            SetCookie("program", programId);
+            return programId;
+        }
+
+        /// <summary>
+        /// A drop-down prop with a list of the given values (DBValue "0", "1", ...): the test's own input through the EF
+        /// model (no route creates a prop with a list but the questionnaire upload).
+        /// </summary>
+        protected int CreateListProp(string shortName, params string[] values)
+        {
+            using (var model = Site.Model())
+            {
+                var list = new PropList { ShortName = shortName, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+                var prop = new Prop { ShortName = shortName, Description = shortName, ElementTypeID = 3, DataTypeId = 1, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now };
+                model.PropListValues.AddRange(values.Select((value, i) => new PropListValue
+                {
+                    PropList = list, DBValue = i.ToString(), DisplayValue = value, DisplayOrder = i, Active = true,
+                    CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now,
+                }));
+                model.PropListValueLU.Add(new PropListValueLU { PropList = list, Prop = prop, ListOrientation = "Vertical", CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now });
+                model.SaveChanges();
+                return prop.PropId;
+            }
+        }
+
         public void Dispose()
         {
             Client.Dispose();
