@@ -30,7 +30,7 @@ namespace GenericTrackingSystem.Tests
         {
             var unitOfWork = new SqlRepoUnitOfWork(new TrackingSystem());
             Disposables.Add(unitOfWork);
-            return new QuestionnairesService(unitOfWork, Mapper.Value, new PeopleService(unitOfWork, Mapper.Value, null), new ElementValidationService(unitOfWork, Mapper.Value));
+            return new QuestionnairesService(unitOfWork, Mapper.Value, new PeopleService(unitOfWork, Mapper.Value, null), new PropService(unitOfWork));
         }
 
         private static Prop NewProp(string name, int elementTypeId) =>

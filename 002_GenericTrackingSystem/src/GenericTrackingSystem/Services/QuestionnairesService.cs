@@ -22,14 +22,14 @@ namespace GenericTrackingSystem.Services
         private readonly IRepoUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
         private readonly IPeopleService _peopleService;
-        private readonly IElementValidationService _elementValidationService;
+        private readonly IPropService _propService;
 
-        public QuestionnairesService(IRepoUnitOfWork unitOfWork, IMapper mapper, IPeopleService peopleService, IElementValidationService elementValidationService)
+        public QuestionnairesService(IRepoUnitOfWork unitOfWork, IMapper mapper, IPeopleService peopleService, IPropService propService)
         {
             _unitOfWork = unitOfWork;
             _mapper = mapper;
             _peopleService = peopleService;
-            _elementValidationService = elementValidationService;
+            _propService = propService;
         }
 
         /// <summary>
@@ -111,12 +111,12 @@ namespace GenericTrackingSystem.Services
         }
 
         /// <summary>
-        /// The active values of the prop's list, by display order; none for a prop without a list.
+        /// The active values of the list a prop's PropListValueLU links, by display order; none
+        /// without a link.
         /// </summary>
-        private List<PropListValue> _GetListValues(int propId)
+        private List<PropListValue> _GetListValues(PropListValueLU link)
         {
-            var listIds = _Query<PropListValueLU>().Where(l => l.PropId == propId).Select(l => l.PropListId);
-            return _Query<PropListValue>().Where(v => listIds.Contains(v.PropListId) && v.Active).OrderBy(v => v.DisplayOrder).ToList();
+            return link == null ? new List<PropListValue>() : _propService.GetPropListValues(link.PropListId).Where(v => v.Active).ToList();
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace GenericTrackingSystem.Services
         private ControlPropDTO _GetControlProp(QuestionPropDTO question, List<PropValue> values, int? tabDetailId, int sectionId, int accessLevel)
         {
             var answers = values.Where(v => v.QuestionId == question.QuestionId && v.PropId == question.PropId).OrderBy(v => v.PropValueId).ToList();
-            var link = _Query<PropListValueLU>().FirstOrDefault(l => l.PropId == question.PropId);
+            var link = _propService.GetPropListValueLookUp(question.PropId);
             var prop = question.Prop;
             return new ControlPropDTO
             {
@@ -162,7 +162,7 @@ namespace GenericTrackingSystem.Services
                 IsCommentRequired = prop.IsCommentRequired,
                 ListOrientation = link?.ListOrientation,
                 PropListId = link?.PropListId ?? 0,
-                PropListValues = _mapper.Map<List<PropListValueDTO>>(_GetListValues(prop.PropId)),
+                PropListValues = _mapper.Map<List<PropListValueDTO>>(_GetListValues(link)),
                 AccessLevel = accessLevel,
                 SectionId = sectionId,
                 TabDetailId = tabDetailId ?? 0,
@@ -317,7 +317,7 @@ namespace GenericTrackingSystem.Services
             var elementTypeId = _Query<Prop>().Where(p => p.PropId == propId).Select(p => p.ElementTypeID).FirstOrDefault();
             var result = new TriggerQuestionValues { ElementTypeId = elementTypeId, IsSupported = Constants.ListElementTypeIds.Contains(elementTypeId) };
             if (result.IsSupported)
-                result.TriggerValues = _GetListValues(propId).Select(v => new ListValue { Display = v.DisplayValue, Value = v.DBValue }).ToList();
+                result.TriggerValues = _GetListValues(_propService.GetPropListValueLookUp(propId)).Select(v => new ListValue { Display = v.DisplayValue, Value = v.DBValue }).ToList();
             return result;
         }
 
@@ -360,26 +360,23 @@ namespace GenericTrackingSystem.Services
         }
 
         /// <summary>
-        /// The questionnaire's question props with the lists the question editor offers: active
-        /// element types, every prop, the element validations, person profiles, the access levels
-        /// (the privileges given per program), the access levels of each element type, and the
-        /// questionnaire's groups.
+        /// The questionnaire's question props and groups, with the lists the question editor picks
+        /// from: those of the prop-config admin screen (PropService.GetPropConfigAdminModel: active
+        /// element types, every prop, element validation and person profile, the accesses on a prop
+        /// and those each element type allows).
         /// </summary>
         public QuestionPropsViewModel GetQuestionPropViewModel(int questionnaireId)
         {
-            var accesses = _Query<PersonProgramPrivilege>().Where(p => p.ForPrograms).OrderBy(p => p.PersonProgramPrivilegeId)
-                .Select(p => new PersonPropAccessDTO { PersonPropAccessId = p.PersonProgramPrivilegeId, ShortName = p.ShortName }).ToList();
-            var elementTypeAccesses = _mapper.Map<List<ElementTypePersonPropAccessDTO>>(_Query<ElementTypePersonPropAccess>().ToList());
-            elementTypeAccesses.ForEach(a => a.PersonPropAccess = accesses.FirstOrDefault(p => p.PersonPropAccessId == a.PersonPropAccessId));
+            var lists = _propService.GetPropConfigAdminModel(null, new List<PropConfigModel>());
             return new QuestionPropsViewModel
             {
                 QuestionProps = _GetQuestionProps(qp => qp.Question.QuestionGroup.QuestionnaireId == questionnaireId),
-                ElementTypes = _mapper.Map<List<ElementTypeDTO>>(_Query<ElementType>().Where(t => t.Active).OrderBy(t => t.ShortName).ToList()),
-                Props = _mapper.Map<List<PropDTO>>(_Query<Prop>().OrderBy(p => p.ShortName).ToList()),
-                ElementValidations = _elementValidationService.GetAllElementValidationsAsQueryable().ToList(),
-                PersonProfiles = _mapper.Map<List<PersonProfileDTO>>(_Query<PersonProfile>().OrderBy(p => p.ShortName).ToList()),
-                PersonPropAccesses = accesses,
-                ElementTypePersonPropAccess = elementTypeAccesses,
+                ElementTypes = lists.ElementTypes,
+                Props = lists.Props,
+                ElementValidations = lists.ElementValidations,
+                PersonProfiles = lists.PersonProfiles,
+                PersonPropAccesses = lists.PersonPropAccesses,
+                ElementTypePersonPropAccess = lists.ElementTypePersonPropAccess,
                 QuestionGroups = GetQuestionnaireGroups(questionnaireId)
             };
         }
@@ -439,7 +436,7 @@ namespace GenericTrackingSystem.Services
         /// </summary>
         public string GetDbValueFromPropIdAndDisplayValue(int propId, string displayValue)
         {
-            return _GetListValues(propId).Where(v => v.DisplayValue == displayValue).Select(v => v.DBValue).FirstOrDefault();
+            return _GetListValues(_propService.GetPropListValueLookUp(propId)).Where(v => v.DisplayValue == displayValue).Select(v => v.DBValue).FirstOrDefault();
         }
 
         /// <summary>
