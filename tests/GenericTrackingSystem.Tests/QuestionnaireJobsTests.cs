@@ -77,6 +77,8 @@ namespace GenericTrackingSystem.Tests
             Assert.Equal(first, (int)questions[1]["QuestionRule"]["VisibleTriggerQuestionId"]);
             Assert.Equal(new[] { "Red", "Blue" }, Get($"api/questionnaires/GetTrigerQuestionValues?questionId={first}")["TriggerValues"].Select(v => (string)v["Display"]));
             Assert.Equal(2, (int)Listed(title)["PropertyCount"]);
+            using (var anonymous = Site.Client())
+                Assert.Equal(HttpStatusCode.Unauthorized, anonymous.GetAsync($"api/questionnaires/GetQuestionPropViewModel?questionnaireId={questionnaireId}").Result.StatusCode);
 
             var added = Json(Post("api/questionnaires/AddQuestionnairePersonProfile", new { QuestionnaireId = questionnaireId, PersonProfileId = 17 }));
             var profile = added["Questionnaires"].Single(q => (int)q["Questionnaire"]["QuestionnaireId"] == questionnaireId)["QuestionnaireValidationProfiles"].Single();

@@ -83,6 +83,7 @@ namespace GenericTrackingSystem.Controllers.api
 
         [HttpGet]
         [Route("api/questionnaires/GetQuestionPropViewModel")]
+        [GeneralAccessControl(RoleLevel = "System Admin")]
         public IHttpActionResult GetQuestionPropViewModel(int questionnaireId)
         {
             var viewModel = _questionnaireService.GetQuestionPropViewModel(questionnaireId);
