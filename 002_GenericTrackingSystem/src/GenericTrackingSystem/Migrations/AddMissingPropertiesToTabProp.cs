@@ -8,7 +8,10 @@ namespace GenericTrackingSystem.Migrations
     {
         public override void Up()
         {
-            // Runs raw SQL only; this migration makes no schema change.
+            // Adds the three columns, then fills existing rows via raw SQL.
+            AddColumn("dbo.TabProps", "Description", c => c.String());
+            AddColumn("dbo.TabProps", "Required", c => c.Boolean());
+            AddColumn("dbo.TabProps", "Placeholder", c => c.String());
             Sql(UpdateAction());
         }
         
