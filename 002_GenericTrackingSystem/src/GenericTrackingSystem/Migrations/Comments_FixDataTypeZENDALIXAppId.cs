@@ -29,7 +29,7 @@ namespace GenericTrackingSystem.Migrations
         {
             DropIndex("dbo.Comments", new[] { "ZENDALIXApplicationID" });
             AlterColumn("dbo.Comments", "ZENDALIXApplicationID", c => c.Int());
-            AlterColumn("dbo.Comments", "ZENDALIXApplicationID", c => c.String());
+            AlterColumn("dbo.Comments", "ZENDALIXApplicationID", c => c.Int());
             RenameColumn(table: "dbo.Comments", name: "ZENDALIXApplicationID", newName: "ZENDALIXApplication_ZENDALIXApplicationId");
             AddColumn("dbo.Comments", "ZENDALIXApplicationID", c => c.String());
             CreateIndex("dbo.Comments", "ZENDALIXApplication_ZENDALIXApplicationId");
