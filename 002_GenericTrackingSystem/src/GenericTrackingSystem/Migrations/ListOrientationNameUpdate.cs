@@ -7,9 +7,10 @@ namespace GenericTrackingSystem.Migrations
     {
         public override void Up()
         {
-            // The new column starts null, and AnswerAlignment data is not copied into it before
+            // The new column starts null, and AnswerAlignment data is copied into it before
             // the drop.
             AddColumn("dbo.Prop", "ListOrientation", c => c.String());
+            Sql("UPDATE dbo.Prop SET ListOrientation = AnswerAlignment");
             DropColumn("dbo.Prop", "AnswerAlignment");
         }
         
