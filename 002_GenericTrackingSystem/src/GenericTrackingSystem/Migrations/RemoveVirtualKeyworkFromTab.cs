@@ -10,6 +10,7 @@ namespace GenericTrackingSystem.Migrations
             DropForeignKey("dbo.TabPropValues", "ZENDALIXApplicationId", "dbo.ZENDALIXApplication");
             DropIndex("dbo.TabProps", new[] { "IconClassId" });
             DropIndex("dbo.TabPropValues", new[] { "ZENDALIXApplicationId" });
+            DropColumn("dbo.TabPropValues", "ZENDALIXApplicationId");
             // The index on IconClassId is dropped first because the column cannot be altered while
             // an index covers it.
             AlterColumn("dbo.TabProps", "IconClassId", c => c.Int());
