@@ -441,8 +441,6 @@ namespace GenericTrackingSystem.Migrations
             DropColumn("dbo.AppAnswers", "LastUpdatedById");
             DropColumn("dbo.AppAnswers", "CreatedDateTime");
             DropColumn("dbo.AppAnswers", "CreatedById");
-            CreateIndex("dbo.PropDefaultValue", "PropId");
-            CreateIndex("dbo.PropDefaultTitles", "PropId");
             CreateIndex("dbo.PropCalcActionValues", new[] { "PropCalcId", "Value" }, unique: true, name: "IX_PCA_PropCalcAndValue");
             CreateIndex("dbo.PeopleSessions", "PeopleId");
             CreateIndex("dbo.PeoplePropValues", "PeopleId");
@@ -452,8 +450,6 @@ namespace GenericTrackingSystem.Migrations
             AddForeignKey("dbo.PeoplePropValues", "PeopleId", "dbo.People", "PeopleId");
             AddForeignKey("dbo.PeopleApplications", "PeopleId", "dbo.People", "PeopleId");
             AddForeignKey("dbo.GridRepeatableValue", "PeopleId", "dbo.People", "PeopleId");
-            AddForeignKey("dbo.PropDefaultValue", "PropId", "dbo.Prop", "PropId");
-            AddForeignKey("dbo.PropDefaultTitles", "PropId", "dbo.Prop", "PropId");
             RenameTable(name: "dbo.PropListValues", newName: "PropListValue");
             RenameTable(name: "dbo.PropValues", newName: "PropValue");
         }
