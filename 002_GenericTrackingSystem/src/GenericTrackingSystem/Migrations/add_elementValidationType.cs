@@ -49,6 +49,7 @@ namespace GenericTrackingSystem.Migrations
             // Existing rows need a value for this non-nullable column, and the index rebuilt below
             // is unique over ShortName and Enddate.
             AddColumn("dbo.ElementValidations", "ShortName", c => c.String(nullable: false, maxLength: 100, unicode: false));
+            Sql("WITH numbered AS (SELECT ShortName, ROW_NUMBER() OVER (ORDER BY (SELECT NULL)) AS rn FROM dbo.ElementValidations) UPDATE numbered SET ShortName = CAST(rn AS varchar(100))");
             DropColumn("dbo.ElementValidations", "Parameter");
             DropColumn("dbo.ElementValidations", "ElementValidationTypeId");
             DropTable("dbo.ElementValidationTypes");
