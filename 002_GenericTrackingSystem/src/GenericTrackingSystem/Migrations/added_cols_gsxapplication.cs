@@ -15,6 +15,8 @@ namespace GenericTrackingSystem.Migrations
             AddColumn("dbo.ZENDALIXApplication", "LastUpdatedDateTime", c => c.DateTime(nullable: false));
             CreateIndex("dbo.ZENDALIXApplication", "CreatedById");
             CreateIndex("dbo.ZENDALIXApplication", "LastUpdatedById");
+            AddForeignKey("dbo.ZENDALIXApplication", "CreatedById", "dbo.People", "PeopleId");
+            AddForeignKey("dbo.ZENDALIXApplication", "LastUpdatedById", "dbo.People", "PeopleId");
             DropColumn("dbo.ZENDALIXApplication", "Created");
             DropColumn("dbo.ZENDALIXApplication", "CreatedBy");
             DropColumn("dbo.ZENDALIXApplication", "LastModified");
