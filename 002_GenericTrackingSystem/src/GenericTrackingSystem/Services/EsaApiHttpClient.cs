@@ -89,9 +89,9 @@ namespace GenericTrackingSystem.Services
                     new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
                 tokenClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", tokenResponse.Token);
 
-                // Both values go into the query string without escaping. With the default fein,
+                // Both values are escaped before going into the query string. With the default fein,
                 // the request carries an empty "fein=" parameter rather than omitting it.
-                var response = tokenClient.GetAsync($"api/partnerAdmin/getassignedContract?email={userLogon}&fein={fein}").Result;
+                var response = tokenClient.GetAsync($"api/partnerAdmin/getassignedContract?email={Uri.EscapeDataString(userLogon ?? string.Empty)}&fein={Uri.EscapeDataString(fein ?? string.Empty)}").Result;
                 if (!response.IsSuccessStatusCode)
                     throw new ApplicationException($"ESA API request failed. Status: {response.StatusCode}");
 
