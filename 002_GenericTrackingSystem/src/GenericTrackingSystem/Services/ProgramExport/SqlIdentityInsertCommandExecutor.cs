@@ -38,9 +38,11 @@ namespace GenericTrackingSystem.Services.ProgramExport
             }
 
             DbConnection connection = dbContext.Database.Connection;
-            // Only a connection this method opened itself is closed again, so a connection EF
-            // already holds open (for example inside a transaction) stays open for the caller.
+            // A connection this method opened is closed again only when the command fails; after
+            // success it stays open so the session setting reaches the following EF inserts, and the
+            // context closes it when disposed. A connection EF already holds open stays open for the caller.
             bool connectionWasClosed = connection.State != ConnectionState.Open;
+            bool commandExecuted = false;
             if (connectionWasClosed)
             {
                 connection.Open();
@@ -62,11 +64,12 @@ namespace GenericTrackingSystem.Services.ProgramExport
                     }
 
                     command.ExecuteNonQuery();
+                    commandExecuted = true;
                 }
             }
             finally
             {
-                if (connectionWasClosed)
+                if (connectionWasClosed && !commandExecuted)
                 {
                     connection.Close();
                 }
