@@ -139,7 +139,7 @@ namespace GenericTrackingSystem.Utilities
 
             var pv = db.PropValues
                 .Include(p => p.Prop)
-                .SingleOrDefault(d => d.Prop.ShortName.ToLower() == propName.ToLower() && d.ZENDALIXApplicationId == AppId);
+                .SingleOrDefault(d => d.Prop.ShortName.ToLower() == propName.ToLower() && d.ZENDALIXApplicationId == AppId && d.TabDetailId == null);
 
             if (pv != null)
                 return Extensions.CleanDisplay(pv.DBValue);
