@@ -67,20 +67,19 @@ namespace GenericTrackingSystem.Tests
         private static string[] Values(IEnumerable<XElement> rows, string field) => rows.Select(r => (string)r.Element(field)).ToArray();
 
         [Fact]
-        public void TheProjectListAnswersWithoutSigningIn()
+        public void TheProjectListAnswersSignedInUsersOnly()
         {
             var esa = App("E-2002", ("AppStatus", "Review"), ("Score", "7"));
             var unlinked = App(null, ("AppStatus", "Review"));
             var funded = App("E-1001", ("AppStatus", "Funded"));
 
+            var rows = Rows($"GetBosProjectList?appStatus=Review&applicant=&programId={EsaProgram}&sortBy=projectname", esa, unlinked, funded);
+            Assert.Equal(new[] { esa, unlinked }.OrderBy(n => n), Values(rows, "ProjectName"));
+            var row = rows.Single(r => (string)r.Element("ProjectName") == esa);
+            Assert.Equal(("E-2002", "Valley Foods", "$45,000.00", "7"), ((string)row.Element("ESAID"), (string)row.Element("ApplicantName"), (string)row.Element("EsaRecommendedAmt"), (string)row.Element("Score")));
+            Assert.Equal(new[] { esa }, Values(Rows($"GetBosProjectList?appStatus=Review&applicant=valley&programId={EsaProgram}", esa, unlinked), "ProjectName"));
             using (var anonymous = Site.Client())
-            {
-                var rows = Rows(anonymous, $"GetBosProjectList?appStatus=Review&applicant=&programId={EsaProgram}&sortBy=projectname", esa, unlinked, funded);
-                Assert.Equal(new[] { esa, unlinked }.OrderBy(n => n), Values(rows, "ProjectName"));
-                var row = rows.Single(r => (string)r.Element("ProjectName") == esa);
-                Assert.Equal(("E-2002", "Valley Foods", "$45,000.00", "7"), ((string)row.Element("ESAID"), (string)row.Element("ApplicantName"), (string)row.Element("EsaRecommendedAmt"), (string)row.Element("Score")));
-                Assert.Equal(new[] { esa }, Values(Rows(anonymous, $"GetBosProjectList?appStatus=Review&applicant=valley&programId={EsaProgram}", esa, unlinked), "ProjectName"));
-            }
+                Assert.Equal(HttpStatusCode.Unauthorized, anonymous.GetAsync($"api/ReportXmlData/GetBosProjectList?appStatus=Review&applicant=&programId={EsaProgram}").Result.StatusCode);
         }
 
         [Fact]

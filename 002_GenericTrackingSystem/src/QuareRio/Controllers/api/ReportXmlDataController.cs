@@ -27,6 +27,7 @@ namespace QuareRio.Controllers.api
 
         [Route("api/ReportXmlData/GetBosProjectList")]
         [HttpGet]
+        [GeneralAccessControl("")]
         public HttpResponseMessage GetBosProjectList(string appStatus, string applicant, string sortBy = "", int programId = 23, string fiscalYear = "")
         {
             List<ProjectList> projectList = _reportXmlDataLogicService.GetBosProjectListRecords(appStatus, applicant, sortBy, programId, fiscalYear, "");
