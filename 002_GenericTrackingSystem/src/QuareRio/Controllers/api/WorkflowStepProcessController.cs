@@ -71,7 +71,7 @@ namespace QuareRio.Controllers.api
             }
             if (workflowStepProcess.PropActions != null && string.IsNullOrEmpty(workflowStepProcess.PropActions))
             {
-                workflowStepProcess.CurrentStep = null;
+                workflowStepProcess.PropActions = null;
             }
             if (workflowStepProcess.PersonProfile != null && workflowStepProcess.PersonProfile.PersonProfileId == 0)
             {
