@@ -80,7 +80,7 @@ namespace GenericTrackingSystem.Tests
             var navigations = Get($"api/ZENDALIXPrograms/GetNavigation?userGuid={user}");
 
             Assert.Contains(navigations, n => (string)n["Path"] == "/reports");
-            Assert.Empty(Get($"api/ZENDALIXPrograms/GetNavigation?userGuid={Guid.NewGuid()}"));
+            Assert.Contains(Get($"api/ZENDALIXPrograms/GetNavigation?userGuid={Guid.NewGuid()}"), n => (string)n["Path"] == "/reports");
         }
 
         [Fact]

@@ -66,9 +66,9 @@ namespace QuareRio.Controllers.api
         [Route("api/ZENDALIXPrograms/GetNavigation")]
         public IHttpActionResult GetNavigation(Guid userGuid)
         {
-            // The menu is built for the userGuid given in the query string, not the signed-in
-            // caller.
-            return Ok(_programLogicService.GetNavigations(userGuid));
+            // The menu is built for the signed-in caller, not the userGuid given in the query
+            // string.
+            return Ok(_programLogicService.GetNavigations(GetLoggedInUserGuid().Value));
         }
 
         [HttpGet]
