@@ -104,7 +104,7 @@ namespace QuareRio
             // Fallback to file if database fails
             var fallbackTarget = new FallbackGroupTarget
             {
-                ReturnToFirstOnSuccess = false,
+                ReturnToFirstOnSuccess = true,
                 Targets = { dbTarget, fileTarget }
             };
 
