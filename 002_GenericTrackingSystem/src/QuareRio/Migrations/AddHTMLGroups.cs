@@ -22,8 +22,8 @@ namespace QuareRio.Migrations
                 .ForeignKey("dbo.HTMLElementProps", t => t.HTMLElementPropId)
                 .Index(t => t.HTMLElementPropId);
             
-            // Any order values held in this column are lost here; nothing copies them into the new
-            // table first.
+            // Order values held in this column are copied into the new table before it is dropped.
+            Sql("INSERT INTO dbo.HTMLElementGroups (HTMLElementPropId, DisplayOrder) SELECT HTMLElementPropId, DisplayOrder FROM dbo.HTMLElementProps");
             DropColumn("dbo.HTMLElementProps", "DisplayOrder");
         }
         
