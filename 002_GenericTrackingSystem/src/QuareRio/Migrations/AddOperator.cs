@@ -29,6 +29,7 @@ namespace QuareRio.Migrations
             Sql("insert into Operator (ShortName) values('Ave')");
             Sql("insert into Operator (ShortName) values('Sum')");
             Sql("insert into Operator (ShortName) values('Count')");
+            Sql("insert into Operator (ShortName) values('>')");
 
         }
         
