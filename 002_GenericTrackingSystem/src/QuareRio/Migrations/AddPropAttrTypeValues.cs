@@ -20,8 +20,9 @@ namespace QuareRio.Migrations
                     })
                 .PrimaryKey(t => t.PropAttrTypeValueId)
                 .ForeignKey("dbo.PropAttrType", t => t.PropAttrTypeId)
-                .ForeignKey("dbo.PropAttrValue", t => t.PropArrtValueId)
-                .Index(t => t.PropAttrTypeId);
+                .ForeignKey("dbo.PropAttrValue", t => t.PropAttrValue_PropAttrValueId)
+                .Index(t => t.PropAttrTypeId)
+                .Index(t => t.PropAttrValue_PropAttrValueId);
             
         }
         
