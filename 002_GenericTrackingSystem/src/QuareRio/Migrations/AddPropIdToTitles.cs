@@ -11,6 +11,7 @@ namespace QuareRio.Migrations
             DropIndex("dbo.PropDefaultTitles", new[] { "PropDefaultValueId" });
             // Every title must now name a property.
             AddColumn("dbo.PropDefaultTitles", "PropId", c => c.Int(nullable: false));
+            Sql("UPDATE t SET t.PropId = v.PropId FROM dbo.PropDefaultTitles t INNER JOIN dbo.PropDefaultValue v ON v.PropDefaultValueId = t.PropDefaultValueId");
             CreateIndex("dbo.PropDefaultTitles", "PropId");
             AddForeignKey("dbo.PropDefaultTitles", "PropId", "dbo.Prop", "PropId");
             // Titles lose their link to default values here.
