@@ -11,7 +11,7 @@ namespace QuareRio.Migrations
             // Deletes do not cascade, so a Prop or UI row with linked UIProp rows cannot be
             // deleted until those rows are removed.
             CreateTable(
-                "dbo.UIProp",
+                "dbo.UIProps",
                 c => new
                     {
                         UIPropId = c.Int(nullable: false, identity: true),
