@@ -20,21 +20,22 @@ namespace QuareRio.Migrations
                         ExternalReference = c.String(),
                         LaunchedFrom = c.String(),
                         HandoffTime = c.String(),
+                        GetZENDALIXPropTransAction_ZENDALIXPropTransActionId = c.Int(),
                     })
                 .PrimaryKey(t => t.ZENDALIXPropTransId)
-                .ForeignKey("dbo.ZENDALIXPropTransActions", t => t.GetZENDALIXPropTransActionId)
+                .ForeignKey("dbo.ZENDALIXPropTransActions", t => t.GetZENDALIXPropTransAction_ZENDALIXPropTransActionId)
                 .ForeignKey("dbo.ZENDALIXProgram", t => t.ZENDALIXProgramId)
                 .ForeignKey("dbo.Prop", t => t.PropId)
                 .Index(t => t.ZENDALIXProgramId)
-                .Index(t => t.PropId);
+                .Index(t => t.PropId)
+                .Index(t => t.GetZENDALIXPropTransAction_ZENDALIXPropTransActionId);
             
         }
         
         public override void Down()
         {
-            // Down names the action key by the column GetZENDALIXPropTransAction_ZENDALIXPropTransActionId,
-            // not the GetZENDALIXPropTransActionId that Up creates, so rolling back depends on that
-            // column existing at that point.
+            // The action key is on GetZENDALIXPropTransAction_ZENDALIXPropTransActionId, the column
+            // Up creates beside GetZENDALIXPropTransActionId.
             DropForeignKey("dbo.ZENDALIXPropTrans", "PropId", "dbo.Prop");
             DropForeignKey("dbo.ZENDALIXPropTrans", "ZENDALIXProgramId", "dbo.ZENDALIXProgram");
             DropForeignKey("dbo.ZENDALIXPropTrans", "GetZENDALIXPropTransAction_ZENDALIXPropTransActionId", "dbo.ZENDALIXPropTransActions");
