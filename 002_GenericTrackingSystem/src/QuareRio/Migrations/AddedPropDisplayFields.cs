@@ -12,7 +12,7 @@ namespace QuareRio.Migrations
         
         public override void Down()
         {
-            DropForeignKey("dbo.PropDisplay", "ElementTypeId", "dbo.ElementType");
+            DropColumn("dbo.PropDisplay", "PlaceHolder");
         }
     }
 }
