@@ -75,6 +75,7 @@ namespace QuareRio.Migrations
             
             AddColumn("dbo.CustomReportFilters", "CustomReportFilterGroupId", c => c.Int(nullable: false));
             CreateIndex("dbo.CustomReportFilters", "CustomReportFilterGroupId");
+            AddForeignKey("dbo.CustomReportFilters", "CustomReportFilterGroupId", "dbo.CustomReportFilterGroups", "CustomReportFilterGroupId");
             DropColumn("dbo.CustomReportFilters", "CustomReportId");
         }
         
