@@ -54,6 +54,7 @@ namespace QuareRio.Migrations
                         ZENDALIXPropTransActionBy = c.String(maxLength: 10),
                         ZENDALIXPropTransComment = c.String(maxLength: 200),
                         ZENDALIXPropTransFlag = c.Int(),
+                        GetZENDALIXPropTransAction_ZENDALIXPropTransActionId = c.Int(),
                     })
                 .PrimaryKey(t => t.ZENDALIXPropTransId);
             
