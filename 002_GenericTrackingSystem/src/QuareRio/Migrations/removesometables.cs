@@ -13,6 +13,8 @@ namespace QuareRio.Migrations
     			// can run in any order; SQL Server will not drop a table that another table's
     			// constraint still references. Section, Prop, UserAccessType, UserIdentity and
     			// Person are only referenced, never dropped, so they remain after this step.
+    			DropForeignKey("dbo.SubSection", "SectionID", "dbo.Section");
+    			DropForeignKey("dbo.SubSection", "ObjId", "dbo.Obj");
     			DropForeignKey("dbo.ObjChilds", "ObjId", "dbo.Obj");
     			DropForeignKey("dbo.OevraTixings", "ObjId", "dbo.Obj");
     			DropForeignKey("dbo.OevraTixings", "TrackingId", "dbo.Tracking");
@@ -27,6 +29,8 @@ namespace QuareRio.Migrations
     			// Each index is dropped explicitly, and only after the foreign key on its column
     			// is gone. The index names come from EF's default naming, so they must match what
     			// the matching CreateIndex calls in Down produce.
+    			DropIndex("dbo.SubSection", new[] { "SectionID" });
+    			DropIndex("dbo.SubSection", new[] { "ObjId" });
     			DropIndex("dbo.ObjChilds", new[] { "ObjId" });
     			DropIndex("dbo.OevraTixings", new[] { "TrackingId" });
     			DropIndex("dbo.OevraTixings", new[] { "ObjId" });
@@ -38,9 +42,11 @@ namespace QuareRio.Migrations
     			DropIndex("dbo.UserAccesses", new[] { "UserIdentity_Id" });
     			DropIndex("dbo.UserNavMenuItems", new[] { "NavMenuItemsId" });
     			DropIndex("dbo.UserNavMenuItems", new[] { "PersonId" });
-    			// With no constraints left, the ten tables are removed. Any rows they hold are
+    			// With no constraints left, the twelve tables are removed. Any rows they hold are
     			// lost, and Down does not restore them; it recreates only empty tables.
+    			DropTable("dbo.SubSection");
     			DropTable("dbo.DataPropRule");
+    			DropTable("dbo.HTMLElement");
     			DropTable("dbo.NavMenuItem");
     			DropTable("dbo.ObjChilds");
     			DropTable("dbo.Obj");
