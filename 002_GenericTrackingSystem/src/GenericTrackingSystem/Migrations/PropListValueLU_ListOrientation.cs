@@ -7,9 +7,10 @@ namespace GenericTrackingSystem.Migrations
     {
         public override void Up()
         {
-            // The new column is added before the old one is dropped. Values are not copied between
-            // tables.
+            // The new column is added and each prop's value copied into its list links before the
+            // old column is dropped.
             AddColumn("dbo.PropListValueLUs", "ListOrientation", c => c.String());
+            Sql("UPDATE lu SET lu.ListOrientation = p.ListOrientation FROM dbo.PropListValueLUs lu INNER JOIN dbo.Prop p ON p.PropId = lu.PropId");
             DropColumn("dbo.Prop", "ListOrientation");
         }
         
