@@ -98,6 +98,8 @@ namespace GenericTrackingSystem.Tests
             Assert.True((bool)SaveFormat(sectionId, kind, 1, 1)["Success"]);
             Assert.Equal(HttpStatusCode.OK, Delete($"api/Sections/DeletePropFormat?propFormatId={FormatId(sectionId, kind)}").StatusCode);
             Assert.False((bool)Grid(sectionId)["HasProperties"]);
+            using (var anonymous = Site.Client())
+                Assert.Equal(HttpStatusCode.Unauthorized, anonymous.GetAsync($"api/Sections/GetSectionPropConfigViewModel?sectionId={sectionId}").Result.StatusCode);
         }
 
         [Fact]

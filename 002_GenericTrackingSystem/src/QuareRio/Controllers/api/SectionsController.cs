@@ -61,6 +61,7 @@ namespace QuareRio.Controllers.api
 
         [HttpGet]
         [Route("api/Sections/GetSectionPropConfigViewModel")]
+        [GeneralAccessControl("System Admin", true)]
         public IHttpActionResult GetSectionPropConfigViewModel(int sectionId)
         {
             var viewModel = _sectionService.GetSectionPropConfigViewModel(sectionId);
