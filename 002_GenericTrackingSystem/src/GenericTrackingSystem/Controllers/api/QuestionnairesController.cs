@@ -41,7 +41,7 @@ namespace GenericTrackingSystem.Controllers.api
             {
                 viewModel.Groups = viewModel.Groups.Where(g => g.IsQuestionGroupVisible.GetValueOrDefault()).ToList();
             }
-            return Ok(new ap<ApplicationQuestionnaireViewModel>(viewModel));
+            return Ok(new DataResponse<ApplicationQuestionnaireViewModel>(viewModel));
         }
         [HttpGet]
         [Route("api/questionnaires/GetQuestionnaireAdminViewModel")]
@@ -186,7 +186,7 @@ namespace GenericTrackingSystem.Controllers.api
                 var file = provider.Contents[0];
 
                 if (file == null)
-                    return Ok(new aq<string>("File not found"));
+                    return Ok(new MessageResponse<string>("File not found"));
                 
                 Stream fileBytes = file.ReadAsStreamAsync().Result;
                 var excel = new ExcelPackage(fileBytes);
@@ -198,7 +198,7 @@ namespace GenericTrackingSystem.Controllers.api
                 var questionnaireId = Convert.ToInt32(provider.Contents[1].ReadAsStringAsync().Result);
                 var questionGroups= this._questionnaireService.GetQuestionnaireGroups(questionnaireId);
                 if (ws.Dimension.Columns < 8)
-                    return Ok(new aq<string>("Spreadsheet contains incorrect number of columns"));
+                    return Ok(new MessageResponse<string>("Spreadsheet contains incorrect number of columns"));
                 for (int row = 2; row <= ws.Dimension.Rows; row++)
                 {
                     var questionText = ws.Cells[row, 1].Text;
@@ -223,7 +223,7 @@ namespace GenericTrackingSystem.Controllers.api
                     questionProp.PropId = _propService.GetPropIdFromName(propName);
                     questionProp.QuestionLabel = questionLabel;
                     if (questionProp.PropId == 0)
-                        return Ok(new aq<string>("Cannot find propertyId for property named " + propName));
+                        return Ok(new MessageResponse<string>("Cannot find propertyId for property named " + propName));
 
                     var questionRule = new QuestionRuleDTO();
                     //validate trigger
@@ -232,12 +232,12 @@ namespace GenericTrackingSystem.Controllers.api
                         //find questionid
                         var questionId = _questionnaireService.GetQuestionIdFromGroupAndOrder(questionProp.QuestionGroupId, Convert.ToInt32(triggerQuestionSel)).GetValueOrDefault();
                         if (questionId == 0)
-                            return Ok(new aq<string>(String.Format("Cannot find questionId for QuestionGroupId:{0} and orderSel:{1}", questionProp.QuestionGroupId, triggerQuestionSel)));
+                            return Ok(new MessageResponse<string>(String.Format("Cannot find questionId for QuestionGroupId:{0} and orderSel:{1}", questionProp.QuestionGroupId, triggerQuestionSel)));
                         questionRule.RequiredTriggerQuestionId = questionRule.VisibleTriggerQuestionId = questionId;
                         //find propid
                         var propId = _questionnaireService.GetPropIdFromQuestionId(questionId);
                         if (propId == 0)
-                            return Ok(new aq<string>(String.Format("Cannot find propId for questionId:{0}", questionId)));
+                            return Ok(new MessageResponse<string>(String.Format("Cannot find propId for questionId:{0}", questionId)));
                         var displayVal = _questionnaireService.GetDbValueFromPropIdAndDisplayValue(propId, triggerOptionVal);
                         if(displayVal == null || displayVal.Length == 0)
                             displayVal = triggerOptionVal;
@@ -273,7 +273,7 @@ namespace GenericTrackingSystem.Controllers.api
             }
 
 
-            return Ok(new aq<string>(msg));
+            return Ok(new MessageResponse<string>(msg));
         }
 
         [HttpDelete]

@@ -3,9 +3,9 @@ namespace GenericTrackingSystem.Repository.Model
     /// <summary>
     /// An API answer that carries the data asked for.
     /// </summary>
-    public class ap<T>
+    public class DataResponse<T>
     {
-        public ap(T data)
+        public DataResponse(T data)
         {
             Data = data;
         }
@@ -16,9 +16,9 @@ namespace GenericTrackingSystem.Repository.Model
     /// <summary>
     /// An API answer that reports why the request could not be carried out.
     /// </summary>
-    public class aq<T>
+    public class MessageResponse<T>
     {
-        public aq(T message)
+        public MessageResponse(T message)
         {
             Message = message;
         }
