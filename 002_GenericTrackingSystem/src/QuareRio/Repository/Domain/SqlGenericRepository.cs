@@ -213,12 +213,12 @@ namespace QuareRio.Repository.Domain
         }
 
         /// <summary>
-        /// Stages the entity and its direct navigation properties as Added or Modified, using dtr
+        /// Stages the entity and its direct navigation properties as Added or Modified, using IsNewEntity
         /// to decide which. Only one level of children is visited.
         /// </summary>
         public virtual TEntity InsertOrUpdate(TEntity entity)
         {
-            bool isNew = dtr(entity);
+            bool isNew = IsNewEntity(entity);
             var entry = _context.Entry(entity);
             if (entry.State == EntityState.Detached)
             {
@@ -260,7 +260,7 @@ namespace QuareRio.Repository.Domain
                         {
                             if (item == null) continue;
 
-                            var childIsNew = dtr(item);
+                            var childIsNew = IsNewEntity(item);
                             var childEntry = _context.Entry(item);
 
                             if (childEntry.State == EntityState.Detached)
@@ -291,7 +291,7 @@ namespace QuareRio.Repository.Domain
 
                     if (child != null)
                     {
-                        var childIsNew = dtr(child);
+                        var childIsNew = IsNewEntity(child);
                         var childEntry = _context.Entry(child);
 
                         if (childEntry.State == EntityState.Detached)
@@ -344,7 +344,7 @@ namespace QuareRio.Repository.Domain
         /// Returns true when the key looks unassigned. The key is looked up as "Id", then as type
         /// name plus "Id"; for a type Order the second name is OrderId.
         /// </summary>
-        internal static bool dtr(object obj)
+        internal static bool IsNewEntity(object obj)
         {
             var type = obj.GetType();
 
