@@ -146,8 +146,8 @@ namespace SecureTokenAPIWrapper.Providers
                         }
 
                         Task<string> task = result.Result.Content.ReadAsStringAsync();
-                        string myTask = task.Result;
-                        response = JsonConvert.DeserializeObject<TokenResponseWrapperModel>(myTask);
+                        string responseBody = task.Result;
+                        response = JsonConvert.DeserializeObject<TokenResponseWrapperModel>(responseBody);
                     }
                 }
                 else
@@ -171,8 +171,8 @@ namespace SecureTokenAPIWrapper.Providers
                         }
 
                         Task<string> task = result.Result.Content.ReadAsStringAsync();
-                        string myTask = task.Result;
-                        response = JsonConvert.DeserializeObject<TokenResponseWrapperModel>(myTask);
+                        string responseBody = task.Result;
+                        response = JsonConvert.DeserializeObject<TokenResponseWrapperModel>(responseBody);
                     }
                 }
             }

@@ -314,11 +314,11 @@ namespace GenericTrackingSystem.Utilities
         public static bool IsTestEnvironment()
         {
             var environmentName = ConfigurationManager.AppSettings["EnvironmentName"].ToString().ToUpper();
-            var arrTestPreProdOrProd = ConfigurationManager.AppSettings["TestEnvironments"].ToString().ToUpper().Split('|');
+            var arrTestEnvironments = ConfigurationManager.AppSettings["TestEnvironments"].ToString().ToUpper().Split('|');
 
-            if (string.IsNullOrEmpty(environmentName) || !arrTestPreProdOrProd.Any()) return false;
+            if (string.IsNullOrEmpty(environmentName) || !arrTestEnvironments.Any()) return false;
 
-            return arrTestPreProdOrProd.Contains(environmentName);
+            return arrTestEnvironments.Contains(environmentName);
         }
     }
 }

@@ -61,11 +61,11 @@ namespace QuareRio.Controllers.api
             if (!string.IsNullOrWhiteSpace(thresholdSetting) && int.TryParse(thresholdSetting, out int parsedHours) && parsedHours > 0)
                 staleThresholdHours = parsedHours;
 
-            var staleBeforeUtc = DateTime.Now.AddHours(-staleThresholdHours);
+            var staleBefore = DateTime.Now.AddHours(-staleThresholdHours);
             var zombies = _context.BatchStatus.Where(
                 s => s.Status == "Started"
                   && s.BatchName == request.BatchName
-                  && s.StartDateTime < staleBeforeUtc
+                  && s.StartDateTime < staleBefore
             ).ToList();
             foreach (var zombie in zombies)
             {

@@ -61,9 +61,9 @@ namespace QuareRio.Controllers.api
         [GeneralAccessControl("")]
         public HttpResponseMessage GetBosApprovedLoans(string countyIds, DateTime? loanClosingDateLow, DateTime? loanClosingDateUp, string fiscalYear, int programId)
         {
-            List<ApprovedLoans> approvedProjects = _reportXmlDataLogicService.GetBosApprovedLoansRecords(countyIds, loanClosingDateLow, loanClosingDateUp, fiscalYear, programId);
+            List<ApprovedLoans> approvedLoans = _reportXmlDataLogicService.GetBosApprovedLoansRecords(countyIds, loanClosingDateLow, loanClosingDateUp, fiscalYear, programId);
 
-            return _GetXmlHttpResponseMessageFromObject(approvedProjects);
+            return _GetXmlHttpResponseMessageFromObject(approvedLoans);
         }
 
         [Route("api/ReportXmlData/GetBosFundingRequest")]

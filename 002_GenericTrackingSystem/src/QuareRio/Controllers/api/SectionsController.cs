@@ -34,8 +34,8 @@ namespace QuareRio.Controllers.api
         [GeneralAccessControl("System Admin", true)]
         public IHttpActionResult SaveSection([FromBody] GenericTrackingSystem.Repository.Model.SectionDTO section)
         {
-            var personProfileId = GetLoggedInPeopleId().Value;
-            _sectionService.SaveSection(section, personProfileId);
+            var peopleId = GetLoggedInPeopleId().Value;
+            _sectionService.SaveSection(section, peopleId);
             return Ok();
         }
 
@@ -82,8 +82,8 @@ namespace QuareRio.Controllers.api
         [GeneralAccessControl("System Admin", true)]
         public IHttpActionResult SavePropFormat(GenericTrackingSystem.Repository.Model.SavePropConfigDTO savePropConfig)
         {
-            var personProfileId = GetLoggedInPeopleId().Value;
-            var ret = _sectionService.SavePropFormat(savePropConfig, personProfileId);
+            var peopleId = GetLoggedInPeopleId().Value;
+            var ret = _sectionService.SavePropFormat(savePropConfig, peopleId);
             return Ok(ret);
         }
 

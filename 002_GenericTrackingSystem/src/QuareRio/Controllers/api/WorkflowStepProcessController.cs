@@ -36,13 +36,13 @@ namespace QuareRio.Controllers.api
 
             if (workFlowStepProcesses == null) return NotFound();
 
-            var workFlowStepProcessLoggedInProfileId = new WorkFlowStepProcessAdminViewModel
+            var viewModel = new WorkFlowStepProcessAdminViewModel
             {
                 WorkflowStepProcesses = workFlowStepProcesses.ToList(),
                 IsProgramAdmin = _programService.IsProfileProgramAdmin(loggedInPeople.PersonProfileId, workflow.ZENDALIXProgramId),
                 WorkflowName = workflow.Name
             };
-            return Ok(workFlowStepProcessLoggedInProfileId);
+            return Ok(viewModel);
         }
 
         [HttpPost, Route("api/WorkflowStepProcesses")]
