@@ -58,7 +58,7 @@ namespace GenericTrackingSystem.Tests
             var auditLog = new AuditLog { AuditLogActionId = 2, Person = person, Program = deleted, TimeStamp = DateTime.Now };
             Arrange(ProgramRows(deleted, prop).Concat(ProgramRows(kept, prop)).Concat(new object[] { auditLog }).ToArray());
 
-            NewService().HardDeleteSystem(deleted.ZENDALIXProgramId, Guid.NewGuid());
+            NewService().HardDeleteProgram(deleted.ZENDALIXProgramId, Guid.NewGuid());
 
             using (var context = new TrackingSystem())
             {

@@ -12,7 +12,7 @@ namespace GenericTrackingSystem.Services
 {
     /// <summary>
     /// Programs: reading, saving, deleting (soft and hard), the program admin rule, and the lookups
-    /// that hang off a program. SaveProgram, Delete and HardDeleteSystem commit with SaveChanges.
+    /// that hang off a program. SaveProgram, Delete and HardDeleteProgram commit with SaveChanges.
     /// </summary>
     /// <remarks>
     /// The reads hand back every program, active or not; the soft delete only clears Active, and
@@ -205,7 +205,7 @@ namespace GenericTrackingSystem.Services
         /// foreign key stay. peopleGuid names the acting person; nothing of the program is left to
         /// record it on. An unknown id throws.
         /// </summary>
-        public void HardDeleteSystem(int programId, Guid peopleGuid)
+        public void HardDeleteProgram(int programId, Guid peopleGuid)
         {
             var program = _unitOfWork.GetRepository<ZENDALIXProgram>().GetById(programId);
             if (program == null) throw new ArgumentException("Invalid id");

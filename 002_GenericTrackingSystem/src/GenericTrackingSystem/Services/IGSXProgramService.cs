@@ -29,13 +29,13 @@ namespace GenericTrackingSystem.Services
         /// </summary>
         ZENDALIXProgramDTO SaveProgram(ZENDALIXProgramDTO program, int peopleId);
         /// <summary>
-        /// Kept separate from HardDeleteSystem below.
+        /// Kept separate from HardDeleteProgram below.
         /// </summary>
         void Delete(int programId);
         /// <summary>
         /// Takes the person's Guid instead of a numeric id.
         /// </summary>
-        void HardDeleteSystem(int programId, Guid peopleGuid);
+        void HardDeleteProgram(int programId, Guid peopleGuid);
         /// <summary>
         /// True when the profile administers the given program.
         /// </summary>

@@ -121,7 +121,7 @@ namespace GenericTrackingSystem.Services
             var programIds = _unitOfWork.GetRepository<ZENDALIXProgram>().GetAsQueryable(p => p.ZENDALIXSystemId == systemId)
                 .Select(p => p.ZENDALIXProgramId).ToList();
             foreach (var programId in programIds)
-                _programService.HardDeleteSystem(programId, peopleGuid);
+                _programService.HardDeleteProgram(programId, peopleGuid);
             repository.Delete(entity);
             _unitOfWork.Save();
         }

@@ -74,7 +74,7 @@ namespace GenericTrackingSystem.Services.BusinessLogic
         public void DeleteProgram(int programId, Guid userGuid, bool isHardDelete)
         {
             if (isHardDelete)
-                _programService.HardDeleteSystem(programId, userGuid);
+                _programService.HardDeleteProgram(programId, userGuid);
             else
                 _programService.Delete(programId);
         }
