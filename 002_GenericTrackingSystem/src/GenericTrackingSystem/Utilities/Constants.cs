@@ -24,7 +24,7 @@ namespace GenericTrackingSystem.Utilities
         /// and matches ElementTypeEnum (MultSelect 13, DropDown 3, RadioButton 11, CheckboxList
         /// 22). Change both lists together.
         /// </summary>
-        public static IReadOnlyList<int> ListElementTypeIds = new List<int> { 13, 3, 11, 22 }.AsReadOnly();
+        public static IReadOnlyList<int> ListElementTypeIds = new List<int> { (int)ElementTypeEnum.MultSelect, (int)ElementTypeEnum.DropDown, (int)ElementTypeEnum.RadioButton, (int)ElementTypeEnum.CheckboxList }.AsReadOnly();
 
         // System admin
         public const string adminUser = "DRANEBEXAdmin";

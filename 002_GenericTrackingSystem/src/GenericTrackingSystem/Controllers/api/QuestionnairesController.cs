@@ -163,7 +163,7 @@ namespace GenericTrackingSystem.Controllers.api
                     PropId = propId,
                     ShortName = propName,
                     Description = propName,
-                    DataTypeId = 1,
+                    DataTypeId = (int)Constants.DataTypeEnum.Text,
                     ElementTypeID = (int)Enum.Parse(typeof(Constants.ElementTypeEnum), elementName),
                     IsDeletable = true,
                     IsMultiValue = (elementName == "CheckboxList" || elementName == "File Uploader"),
@@ -261,8 +261,8 @@ namespace GenericTrackingSystem.Controllers.api
                     PropId = questionnairePropId,
                     ShortName = questionnaireName,
                     Description = questionnaireName,
-                    DataTypeId = 1,
-                    ElementTypeID = 28,
+                    DataTypeId = (int)Constants.DataTypeEnum.Text,
+                    ElementTypeID = (int)Constants.ElementTypeEnum.Questionnaire,
                     QuestionnaireId = questionnaireId,
                     InitialQuestionNumber = initialQuestion
                 }, GetLoggedInPeopleId().Value);

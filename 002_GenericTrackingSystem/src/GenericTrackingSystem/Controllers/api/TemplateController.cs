@@ -119,8 +119,18 @@ namespace GenericTrackingSystem.Controllers.api
 
         private List<int> GetExcludedElementType()
         {
-            var excludedTypes = new List<int>() { 15, 1, 13, 25, 19, 12, 22, 29, 5, 23, 6, 20, 1, 28, 18, 24, 27, 26 };
-            return excludedTypes;
+            return new List<int>()
+            {
+                (int)Constants.ElementTypeEnum.Calculated, (int)Constants.ElementTypeEnum.Label,
+                (int)Constants.ElementTypeEnum.MultSelect, (int)Constants.ElementTypeEnum.CommentBox,
+                (int)Constants.ElementTypeEnum.Button, (int)Constants.ElementTypeEnum.CheckBox,
+                (int)Constants.ElementTypeEnum.CheckboxList, (int)Constants.ElementTypeEnum.DataGrid,
+                (int)Constants.ElementTypeEnum.File, (int)Constants.ElementTypeEnum.FileUploader,
+                (int)Constants.ElementTypeEnum.Hidden, (int)Constants.ElementTypeEnum.Hyperlink,
+                (int)Constants.ElementTypeEnum.Label, (int)Constants.ElementTypeEnum.Questionnaire,
+                (int)Constants.ElementTypeEnum.RepeatingDataGrid, (int)Constants.ElementTypeEnum.RichTextEditor,
+                (int)Constants.ElementTypeEnum.Score, (int)Constants.ElementTypeEnum.Tab
+            };
         }
 
         [HttpGet]

@@ -2,6 +2,7 @@ using QuareRio.Repository;
 using QuareRio.Repository.Domain;
 using QuareRio.Repository.Model;
 using QuareRio.Repository.Utilities;
+using GenericTrackingSystem.Utilities;
 using DocumentFormat.OpenXml.Office.CustomUI;
 using System;
 using System.Collections.Generic;
@@ -69,7 +70,7 @@ namespace GenericTrackingSystem.Repository.Model
 
                 // For this element type the header is kept exactly as given, with no ShortName
                 // fallback and no required marker.
-                if (ElementTypeID == 19)
+                if (ElementTypeID == (int)Constants.ElementTypeEnum.Button)
                 {
                     _columnHeaderName = value;
                 }
@@ -80,7 +81,7 @@ namespace GenericTrackingSystem.Repository.Model
                     // ids "1,2" becomes "Amount <small style='color: red'>(R)</small>".
                     _columnHeaderName = string.IsNullOrEmpty(value) ? ShortName : value;
                     if (!string.IsNullOrEmpty(_columnHeaderName) && !string.IsNullOrEmpty(ElementValidationIds) &&
-                         ElementValidationIds.Split(',').Contains("2"))
+                         ElementValidationIds.Split(',').Contains(Constants.RequiredElementValidationId))
                     {
                         _columnHeaderName = $"{_columnHeaderName} <small style='color: red'>(R)</small>";
                     }

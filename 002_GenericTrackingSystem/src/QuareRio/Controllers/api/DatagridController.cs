@@ -154,9 +154,9 @@ namespace QuareRio.Controllers.api
 
         private int _ResolvePrivilege(GenericTrackingSystem.Repository.Model.PeopleDTO people, int programId)
         {
-            if (programId <= 0) return 4;
+            if (programId <= 0) return (int)Constants.PrivilegeEnum.SystemAdmin;
             var pp = _peopleService.GetAllPersonProgramsAsQueryable(true).FirstOrDefault(p => p.PersonProfileId == people.PersonProfileId && p.ZENDALIXProgramId == programId);
-            return pp?.PersonProgramPrivilegeId ?? 1;
+            return pp?.PersonProgramPrivilegeId ?? (int)Constants.PrivilegeEnum.ReadOnly;
         }
     }
 }
