@@ -57,7 +57,7 @@ namespace GenericTrackingSystem.Services
             Func<IQueryable<ElementValidation>, IOrderedQueryable<ElementValidation>> orderBy = null,
             int? limit = null)
         {
-            var query =
+            return
                 unitOfWork
                 .GetRepository<ElementValidation>()
                 .GetAsQueryable(filter: null,
@@ -77,8 +77,6 @@ namespace GenericTrackingSystem.Services
                     LastUpdatedById = e.LastUpdatedById,
                     LastUpdatedDateTime = e.LastUpdatedDateTime
                 });
-
-            return query;
         }
     }
 }

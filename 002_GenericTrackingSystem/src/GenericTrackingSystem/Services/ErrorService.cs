@@ -51,11 +51,9 @@ namespace GenericTrackingSystem.Services
         /// </summary>
         public IQueryable<Repository.Model.ErrorDTO> GetAllErrorsAsQueryable()
         {
-            var query = _unitOfWork.GetRepository<QuareRio.Repository.Domain.Error>()
+            return _unitOfWork.GetRepository<QuareRio.Repository.Domain.Error>()
                 .GetAsQueryable()
                 .ProjectTo<Repository.Model.ErrorDTO>(_mapper.ConfigurationProvider);
-
-            return query;
         }
 
         /// <summary>

@@ -132,9 +132,7 @@ namespace GenericTrackingSystem.Services
 
                 // A JSON body of null gives a null result, and it is returned as is. Callers must
                 // handle null here, unlike GetAssignedContract.
-                var granteeDetailDto = JsonConvert.DeserializeObject<GranteeDetailDTO>(responseContent);
-
-                return granteeDetailDto;
+                return JsonConvert.DeserializeObject<GranteeDetailDTO>(responseContent);
             }
         }
 
@@ -167,8 +165,7 @@ namespace GenericTrackingSystem.Services
 
                 var responseContent = response.Content.ReadAsStringAsync().Result;
                 // May return null when the body is a JSON null.
-                var result = JsonConvert.DeserializeObject<EsaDataDTO>(responseContent);
-                return result;
+                return JsonConvert.DeserializeObject<EsaDataDTO>(responseContent);
             }
         }
 

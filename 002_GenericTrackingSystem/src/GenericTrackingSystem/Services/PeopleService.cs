@@ -393,7 +393,7 @@ namespace GenericTrackingSystem.Services
             var repository = _unitOfWork.GetRepository<PersonProgram>();
             foreach (var id in entities.Select(e => e.PersonProgramId).ToList())
             {
-                repository.Delete((object)id);
+                repository.Delete(id);
             }
         }
 

@@ -55,11 +55,10 @@ namespace GenericTrackingSystem.Services
         private IEnumerable<TemplateType> GetAsQueryable(Expression<Func<TemplateType, bool>> filter = null,
             params Expression<Func<TemplateType, object>>[] includeProperties)
         {
-            var result = _unitOfWork.GetRepository<TemplateType>().Get(
+            return _unitOfWork.GetRepository<TemplateType>().Get(
            filter,
            o => o.OrderBy(b => b.ShortName),
            includeProperties: includeProperties);
-            return result;
         }
 
         public TemplateTypeDTO Create(TemplateTypeDTO dto, int peopleId)

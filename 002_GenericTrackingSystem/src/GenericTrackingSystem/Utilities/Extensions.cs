@@ -304,8 +304,8 @@ namespace GenericTrackingSystem.Utilities
 
         public static bool IsTestPreProdOrProd()
         {
-            var environmentName = ConfigurationManager.AppSettings["EnvironmentName"].ToString().ToUpper();
-            var arrTestPreProdOrProd = ConfigurationManager.AppSettings["TestPreProdOrProd"].ToString().ToUpper().Split('|');
+            var environmentName = ConfigurationManager.AppSettings["EnvironmentName"].ToUpper();
+            var arrTestPreProdOrProd = ConfigurationManager.AppSettings["TestPreProdOrProd"].ToUpper().Split('|');
 
             if (string.IsNullOrEmpty(environmentName) || !arrTestPreProdOrProd.Any()) return false;
 
@@ -313,8 +313,8 @@ namespace GenericTrackingSystem.Utilities
         }
         public static bool IsTestEnvironment()
         {
-            var environmentName = ConfigurationManager.AppSettings["EnvironmentName"].ToString().ToUpper();
-            var arrTestEnvironments = ConfigurationManager.AppSettings["TestEnvironments"].ToString().ToUpper().Split('|');
+            var environmentName = ConfigurationManager.AppSettings["EnvironmentName"].ToUpper();
+            var arrTestEnvironments = ConfigurationManager.AppSettings["TestEnvironments"].ToUpper().Split('|');
 
             if (string.IsNullOrEmpty(environmentName) || !arrTestEnvironments.Any()) return false;
 

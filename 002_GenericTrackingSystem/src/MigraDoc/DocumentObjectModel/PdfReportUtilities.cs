@@ -159,8 +159,7 @@ namespace MigraDoc.DocumentObjectModel
                 string forcedWord = ForceTextFit(tm, wideWord, availableWidth);
                 sb.Replace(wideWord, forcedWord);
             }
-            string output = sb.ToString();
-            return output;
+            return sb.ToString();
         }
 
         private static bool IsWideText(TextMeasurement tm, string word, Unit width)

@@ -249,8 +249,7 @@ namespace GenericTrackingSystem.Controllers.api
                     questionGroups = this._questionnaireService.GetQuestionnaireGroups(questionnaireId);
                 }
 
-                var originalFileName = System.IO.Path.GetFileNameWithoutExtension(file.Headers.ContentDisposition.FileName.Replace("\"",""));
-                var questionnaireName = originalFileName;
+                var questionnaireName = System.IO.Path.GetFileNameWithoutExtension(file.Headers.ContentDisposition.FileName.Replace("\"",""));
                 var questionnairePropId = _propService.GetPropIdFromName(questionnaireName);
                 int initialQuestion;
                 if (!Int32.TryParse(ws.Cells[1, 1].Text.Split(new[] { ' ' })[0], out initialQuestion))

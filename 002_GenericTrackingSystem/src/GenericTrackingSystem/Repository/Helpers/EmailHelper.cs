@@ -181,7 +181,7 @@ namespace GenericTrackingSystem.Repository.Helpers
             result.Add("applicationName", emailDTO.ApplicationName);
             result.Add("customComments", emailDTO.CustomComments);
             // The portal URL is null when the setting is absent.
-            result.Add("partnerPortalURL", ConfigurationManager.AppSettings["PartnerPortalWebsiteUrl"]?.ToString() ?? null);
+            result.Add("partnerPortalURL", ConfigurationManager.AppSettings["PartnerPortalWebsiteUrl"]);
             return result;
         }
     }

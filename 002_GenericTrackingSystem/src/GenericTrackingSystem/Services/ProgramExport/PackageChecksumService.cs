@@ -128,8 +128,7 @@ namespace GenericTrackingSystem.Services.ProgramExport
                     return orderedObject;
 
                 case JTokenType.Array:
-                    JArray array = new JArray(token.Children().Select(Normalize));
-                    return array;
+                    return new JArray(token.Children().Select(Normalize));
 
                 default:
                     return token.DeepClone();
