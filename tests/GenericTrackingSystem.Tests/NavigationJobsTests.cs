@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using Newtonsoft.Json.Linq;
+using QuareRio.Repository.Domain;
 using Xunit;
 
 namespace GenericTrackingSystem.Tests
@@ -71,6 +72,33 @@ namespace GenericTrackingSystem.Tests
             // A save without privileges takes them away.
             SaveNavigation("Tree Child", childId, parentId);
             Assert.Empty(Get($"api/Navigations/GetNavigationById?id={childId}")["NavigationPrivileges"]);
+        }
+
+        [Fact]
+        public void APageGrantedToAPersonLendsNoRoleToTheRoutesCalledFromIt()
+        {
+            // The plain user holds "Read Only" in a program and is granted the page "/GrantedPage".
+            var user = Site.SignIn("user", "user-pass");
+            var programId = CreateProgram("Prog of GrantedPage");
+            PersonProgram personProgram;
+            using (var model = Site.Model())
+            {
+                var people = model.Peoples.Single(p => p.Username == "user");
+                personProgram = model.PersonPrograms.Add(new PersonProgram { PersonProfileId = people.PersonProfileId, ZENDALIXProgramId = programId, PersonProgramPrivilegeId = 1, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now });
+                model.SaveChanges();
+                var navigationId = SaveNavigation("GrantedPage", privileges: new[] { new { PeopleId = people.PeopleId } });
+
+                // A "System Admin" route called from that page (the browser names the page as the referrer) stays shut.
+                using (var client = Site.Client(user))
+                {
+                    client.DefaultRequestHeaders.Referrer = new Uri(new Uri(Site.Url), "GrantedPage");
+                    Assert.Equal(HttpStatusCode.Unauthorized, client.GetAsync("api/cache/status").Result.StatusCode);
+                }
+
+                Delete($"api/Navigations/DeleteNavigation?navigationId={navigationId}");
+                model.PersonPrograms.Remove(personProgram);
+                model.SaveChanges();
+            }
         }
     }
 }

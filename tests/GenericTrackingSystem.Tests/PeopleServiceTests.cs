@@ -215,7 +215,7 @@ namespace GenericTrackingSystem.Tests
             }
         }
 
-        // ---- GetPrivilegeViaNavigationPrivilege: the gate's referrer grant
+        // ---- GetPrivilegeViaNavigationPrivilege: the gate's navigation grant (for the requested path)
 
         [Fact]
         public void ANavigationGrantLendsTheProfilesPrivilegeOnlyFromItsPageAndOnlyToTheGrantedProfile()

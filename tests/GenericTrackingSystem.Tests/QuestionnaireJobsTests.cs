@@ -33,7 +33,8 @@ namespace GenericTrackingSystem.Tests
 
         /// <summary>
         /// Uploads a workbook of two questions on the prop "Fruit NAME" (the second shown when the first holds "Pear")
-        /// and, on its second sheet, that prop with its list; the file name "Survey_NAME" names the questionnaire's prop.
+        /// and, on its second sheet, that prop with its list and a file uploader prop "Files NAME"; the file name
+        /// "Survey_NAME" names the questionnaire's prop.
         /// </summary>
         private int Upload()
         {
@@ -51,6 +52,7 @@ namespace GenericTrackingSystem.Tests
                 {
                     new object[] { "Element", "Prop" },
                     new object[] { "DropDown", "Fruit " + _name, "Apple", "Pear" },
+                    new object[] { "File Uploader", "Files " + _name },
                 });
                 content.Add(new ByteArrayContent(package.GetAsByteArray()), "file", $"Survey_{_name}.xlsx");
                 content.Add(new StringContent(questionnaireId.ToString()), "questionnaireId");
@@ -104,6 +106,13 @@ namespace GenericTrackingSystem.Tests
             Assert.Equal("1", (string)questions[1]["QuestionRule"]["VisibleTriggerValue"]);   // the stored value of "Pear"
             Assert.Equal(new[] { "Apple", "Pear" }, Get($"api/questionnaires/GetTrigerQuestionValues?questionId={questions[0]["QuestionId"]}")["TriggerValues"].Select(v => (string)v["Display"]));
             Assert.Equal(1, Count("SELECT count(*) FROM QuestionnaireContainerProperties WHERE QuestionnaireId = @id", questionnaireId));
+            using (var model = Site.Model())
+            {
+                // The sheet names an element type by its short name, spaces and all.
+                var files = model.Props.Single(p => p.ShortName == "Files " + _name);
+                Assert.Equal(23, files.ElementTypeID);
+                Assert.True(files.IsMultiValue);
+            }
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace GenericTrackingSystem.Migrations
             AddColumn("dbo.PropValues", "GroupIndex", c => c.Int());
             CreateIndex("dbo.PropValues", "TabDetailId");
             AddForeignKey("dbo.PropValues", "TabDetailId", "dbo.TabDetails", "TabDetailId");
+            Sql("INSERT INTO dbo.PropValues (ZENDALIXApplicationId, PropId, TabDetailId, GroupIndex, DBValue, CreatedById, CreatedDateTime, LastUpdatedById, LastUpdatedDateTime) SELECT d.ZENDALIXApplicationId, v.PropId, v.TabDetailId, v.GroupIndex, v.Value, v.CreatedBy, v.Created, v.CreatedBy, v.Updated FROM dbo.TabPropValues v INNER JOIN dbo.TabDetails d ON d.TabDetailId = v.TabDetailId");
             DropTable("dbo.TabPropValues");
         }
         

@@ -133,7 +133,7 @@ namespace GenericTrackingSystem.Utilities
         public const int AllPrograms = 999;
 
         // Element types (field types)
-        public static int[] excludedElementTypes = new int[] { 1, 5, 6, 14, 19, 20, 21, 25 };
+        public static int[] excludedElementTypes = new int[] { 1, 5, 6, 14, 19, 20, 29, 25 };
         /// <summary>
         /// Element types are matched here by short name rather than by id, so renaming a type's
         /// short name needs the same change in this list.
@@ -174,8 +174,8 @@ namespace GenericTrackingSystem.Utilities
             /// <summary>
             /// Ids are explicit and not in declaration order (DataGrid is 29). ListElementTypeIds
             /// and excludedElementTypes hold these numbers, not positions; excludedElementTypes' 1,
-            /// 5, 6, 14, 19, 20 and 25 are Label, File, Hidden, SystemId, Button, Hyperlink and
-            /// CommentBox. Renumbering a member changes what those lists refer to.
+            /// 5, 6, 14, 19, 20, 29 and 25 are Label, File, Hidden, SystemId, Button, Hyperlink,
+            /// DataGrid and CommentBox. Renumbering a member changes what those lists refer to.
             /// </summary>
             Label = 1,
             TextBox = 2,

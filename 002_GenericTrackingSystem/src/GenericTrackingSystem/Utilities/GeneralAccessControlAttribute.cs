@@ -125,9 +125,9 @@ namespace GenericTrackingSystem.Utilities
 
                 var roles = new HashSet<string>(_roles, StringComparer.OrdinalIgnoreCase);
 
-                //check if the person has access via NavigationsPrivleges
-                var referrer = actionContext.Request.Headers.Referrer;
-                var privName = _peopleService.GetPrivilegeViaNavigationPrivilege(person.PersonProfileId, person.PeopleId, referrer, intProgId);
+                //check if the person has access via NavigationsPrivleges to the requested path (not the client's Referer header)
+                var requestUri = actionContext.Request.RequestUri;
+                var privName = _peopleService.GetPrivilegeViaNavigationPrivilege(person.PersonProfileId, person.PeopleId, requestUri, intProgId);
                 if (!string.IsNullOrEmpty(privName) && !roles.Contains(privName))
                     roles.Add(privName);
 

@@ -15,11 +15,12 @@ namespace QuareRio.Migrations
             AddColumn("dbo.HTMLPropElements", "DivStyle", c => c.String());
             AddColumn("dbo.HTMLPropElements", "StartRow", c => c.Boolean(nullable: false));
             AddColumn("dbo.HTMLPropElements", "EndRow", c => c.Boolean(nullable: false));
+            // Existing elements take the property id and layout of their HTMLProps row.
+            Sql("UPDATE e SET e.PropId = p.PropId, e.DivColLen = p.DivColLen, e.DivClass = p.DivClass, e.DivStyle = p.DivStyle, e.StartRow = p.StartRow, e.EndRow = p.EndRow FROM dbo.HTMLPropElements e INNER JOIN dbo.HTMLProps p ON p.HTMLPropId = e.HTMLPropId");
             // The index on PropId is created before the foreign key that uses this column.
             CreateIndex("dbo.HTMLPropElements", "PropId");
             AddForeignKey("dbo.HTMLPropElements", "PropId", "dbo.Prop", "PropId");
-            // The element columns are added before these are dropped, although no data is copied
-            // across.
+            // The element columns are added and filled above before these are dropped.
             DropColumn("dbo.HTMLProps", "DivColLen");
             DropColumn("dbo.HTMLProps", "DivClass");
             DropColumn("dbo.HTMLProps", "DivStyle");

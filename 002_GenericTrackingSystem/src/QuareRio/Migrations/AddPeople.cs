@@ -21,7 +21,7 @@ namespace QuareRio.Migrations
                         AuthKey = c.String(nullable: false, maxLength: 50),
                         AdhaarCardNumber = c.String(maxLength: 150),
                         PanCardNumber = c.String(maxLength: 150),
-                        EmailID = c.String(maxLength: 25),
+                        EmailID = c.String(maxLength: 150),
                         Etoken = c.String(maxLength: 150),
                     })
                 .PrimaryKey(t => t.PeopleId)

@@ -57,6 +57,7 @@ namespace QuareRio.Migrations
             DropTable("dbo.UIGroupProps");
             DropTable("dbo.UIGroups");
             DropTable("dbo.UIProps");
+            DropTable("dbo.UI");
         }
         
         public override void Down()

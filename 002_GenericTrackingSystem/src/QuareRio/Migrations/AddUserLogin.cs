@@ -14,7 +14,7 @@ namespace QuareRio.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        UserIdentityId = c.Guid(nullable: false),
+                        UserIdentityId = c.Int(nullable: false),
                         OnDtTm = c.DateTime(nullable: false),
                         OffDtTm = c.DateTime(),
                         EvtCounter = c.Int(),

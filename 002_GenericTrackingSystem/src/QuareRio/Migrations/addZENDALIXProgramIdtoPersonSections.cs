@@ -6,9 +6,10 @@ namespace QuareRio.Migrations
     {
         public override void Up()
         {
-            // Adding a non-null int column fills existing rows with zero, so the foreign key below
-            // fails if any rows exist and no program has id zero.
+            // Adding a non-null int column fills existing rows with zero; each row then takes the
+            // program of its section, so the foreign key below holds.
             AddColumn("dbo.PersonSections", "ZENDALIXProgramId", c => c.Int(nullable: false));
+            Sql("UPDATE ps SET ps.ZENDALIXProgramId = s.ZENDALIXProgramId FROM dbo.PersonSections ps INNER JOIN dbo.Section s ON s.SectionId = ps.SectionId");
             CreateIndex("dbo.PersonSections", "ZENDALIXProgramId");
             AddForeignKey("dbo.PersonSections", "ZENDALIXProgramId", "dbo.ZENDALIXProgram", "ZENDALIXProgramId");
         }

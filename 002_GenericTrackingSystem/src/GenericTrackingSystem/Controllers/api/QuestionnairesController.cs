@@ -164,7 +164,7 @@ namespace GenericTrackingSystem.Controllers.api
                     ShortName = propName,
                     Description = propName,
                     DataTypeId = (int)Constants.DataTypeEnum.Text,
-                    ElementTypeID = (int)Enum.Parse(typeof(Constants.ElementTypeEnum), elementName),
+                    ElementTypeID = (int)Enum.Parse(typeof(Constants.ElementTypeEnum), elementName.Replace(" ", "")),
                     IsDeletable = true,
                     IsMultiValue = (elementName == "CheckboxList" || elementName == "File Uploader"),
                     PropListId = propListId,

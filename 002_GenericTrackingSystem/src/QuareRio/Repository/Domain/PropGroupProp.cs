@@ -11,8 +11,7 @@ namespace QuareRio.Repository.Domain
         public int PropGroupPropId { get; set; }
         public int PropGroupId { get; set; }
         /// <summary>
-        /// This navigation is typed PropGroupProp, not PropGroup, so it cannot load the owning
-        /// group.
+        /// The group that holds this row (PropGroupId).
         /// </summary>
         public virtual PropGroup PropGroup { get; set; }
         
