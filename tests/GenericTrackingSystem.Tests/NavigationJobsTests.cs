@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using Newtonsoft.Json.Linq;
+using GenericTrackingSystem.Utilities;
 using QuareRio.Repository.Domain;
 using Xunit;
 
@@ -84,7 +85,7 @@ namespace GenericTrackingSystem.Tests
             using (var model = Site.Model())
             {
                 var people = model.Peoples.Single(p => p.Username == "user");
-                personProgram = model.PersonPrograms.Add(new PersonProgram { PersonProfileId = people.PersonProfileId, ZENDALIXProgramId = programId, PersonProgramPrivilegeId = 1, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now });
+                personProgram = model.PersonPrograms.Add(new PersonProgram { PersonProfileId = people.PersonProfileId, ZENDALIXProgramId = programId, PersonProgramPrivilegeId = (int)Constants.PrivilegeEnum.ReadOnly, Active = true, CreatedDateTime = DateTime.Now, LastUpdatedDateTime = DateTime.Now });
                 model.SaveChanges();
                 var navigationId = SaveNavigation("GrantedPage", privileges: new[] { new { PeopleId = people.PeopleId } });
 

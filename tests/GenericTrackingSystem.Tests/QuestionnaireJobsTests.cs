@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using OfficeOpenXml;
+using GenericTrackingSystem.Utilities;
 using QuareRio.Repository.Domain;
 using Xunit;
 
@@ -110,7 +111,7 @@ namespace GenericTrackingSystem.Tests
             {
                 // The sheet names an element type by its short name, spaces and all.
                 var files = model.Props.Single(p => p.ShortName == "Files " + _name);
-                Assert.Equal(23, files.ElementTypeID);
+                Assert.Equal((int)Constants.ElementTypeEnum.FileUploader, files.ElementTypeID);
                 Assert.True(files.IsMultiValue);
             }
         }
